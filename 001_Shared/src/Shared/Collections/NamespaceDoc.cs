@@ -1,0 +1,11 @@
+using System.Runtime.CompilerServices;
+
+namespace tortera.Shared.Collections
+{
+	internal class NamespaceDoc
+	{
+		public NamespaceDoc()
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace tortera.Games.SuDoku.Mobile
+{
+	public enum MoveValidity
+	{
+		CellContainsSymbol,
+		ColumnContainsSymbol,
+		Invalid,
+		RowContainsSymbol,
+		Valid,
+	}
+}

@@ -1,0 +1,1069 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using System.Globalization;
+using System.Resources;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing.Imaging;
+
+namespace tortera.Games.SuDokuPro
+{
+	/// <summary>
+	/// GameControl represents a SuDoKu Pro-game UI control.
+	/// </summary>
+	public class GameControl : UserControl
+	{
+		private static readonly Keys[] actionKeys = new Keys[]{
+			Keys.Left,
+			Keys.Right,
+			Keys.Up,
+			Keys.Down,
+			Keys.Space,
+			Keys.Back,
+			Keys.NumPad0,
+			Keys.NumPad1,
+			Keys.NumPad2,
+			Keys.NumPad3,
+			Keys.NumPad4,
+			Keys.NumPad5,
+			Keys.NumPad6,
+			Keys.NumPad7,
+			Keys.NumPad8,
+			Keys.NumPad9,
+			Keys.D0,
+			Keys.D1,
+			Keys.D2,
+			Keys.D3,
+			Keys.D4,
+			Keys.D5,
+			Keys.D6,
+			Keys.D7,
+			Keys.D8,
+			Keys.D9,
+			Keys.A,
+			Keys.B,
+			Keys.C,
+			Keys.D,
+			Keys.E,
+			Keys.F,
+			Keys.G,
+			Keys.H,
+			Keys.I,
+			Keys.J,
+			Keys.K,
+			Keys.L,
+			Keys.M,
+			Keys.N,
+			Keys.O,
+			Keys.P,
+			Keys.Q,
+			Keys.R,
+			Keys.S,
+			Keys.T,
+			Keys.U,
+			Keys.V,
+			Keys.W,
+			Keys.X,
+			Keys.Y,
+			Keys.Z,
+		};
+		[NonSerialized]
+		internal static Rectangle	emptyRectangle = Rectangle.Empty;
+		[NonSerialized]
+		internal readonly Hashtable brushes = new Hashtable();
+		[NonSerialized]
+		internal readonly Hashtable pens = new Hashtable();
+		private readonly int tipCount;
+		private int currentTip = 0;
+		private readonly Hashtable symbols = new Hashtable();
+		private readonly Random rnd = new Random();
+		private bool allowInvalidChoices = false;
+		private bool autoFontSize = true;
+		private float cellSize;
+		private bool invalidMoveRaised = false;
+		[NonSerialized]
+		internal Symbol				Highlight = null;
+		private Point		lastPoint = Point.Empty;
+		[NonSerialized]
+		public bool					KeyControl = false;
+		private NextStep			next = null;
+		private Game				game = null;
+		private bool				paused = false;
+		[NonSerialized]
+		internal TimeSpan			pausedTime = TimeSpan.Zero;
+		private bool				pencilMode = false;
+		private bool				repainting = false;
+		[NonSerialized]
+		public	System.Collections.Stack RedoStack = new Stack();
+		private bool				shadedGuiders = true;
+		private DateTime			start = DateTime.Now;
+		[NonSerialized]
+		public	System.Collections.Stack UndoStack = new Stack();
+		private float				xOffset;
+		private float				yOffset;
+		private bool				showChoice = false;
+		public bool					Solved = false;
+		private float				fontAutoSize = 0;
+		private int					cheatCount = 0;
+		private int					hintCount = 0;
+		private bool				solvedRaised = false;
+		public bool ShowInstructions = true;
+		private IContainer components = null;
+		private ComboBox choiceComboBox;
+
+
+		public event CheatEventHandler Cheated;
+
+		public event EventHandler GameChanged;
+
+		public event EventHandler InvalidMove;
+
+		public event EventHandler PuzzleSolved;
+
+		public event EventHandler StacksChanged;
+
+
+		/// <summary>
+		/// Constructor.
+		/// </summary>
+		public GameControl()
+			:
+			base()
+		{
+			SetStyle(ControlStyles.ResizeRedraw | ControlStyles.StandardClick | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor | ControlStyles.StandardDoubleClick | ControlStyles.AllPaintingInWmPaint | ControlStyles.CacheText | ControlStyles.DoubleBuffer, true);
+
+			InitializeComponent();
+
+			tipCount = int.Parse( MainForm.GetString( "TipCount" ) );
+
+			currentTip = rnd.Next( 1, tipCount + 1 );
+		}
+
+
+		private void InitializeComponent()
+		{
+			this.choiceComboBox = new System.Windows.Forms.ComboBox();
+			this.SuspendLayout();
+			// 
+			// choiceComboBox
+			// 
+			this.choiceComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.choiceComboBox.IntegralHeight = false;
+			this.choiceComboBox.Location = new System.Drawing.Point( 8, 8 );
+			this.choiceComboBox.Name = "choiceComboBox";
+			this.choiceComboBox.Size = new System.Drawing.Size( 40, 21 );
+			this.choiceComboBox.TabIndex = 0;
+			this.choiceComboBox.Visible = false;
+			this.choiceComboBox.SelectedIndexChanged += new System.EventHandler( this.choiceComboBox_SelectedIndexChanged );
+			// 
+			// GameControl
+			// 
+			this.Name = "GameControl";
+			this.Controls.Add( this.choiceComboBox );
+			this.Size = new System.Drawing.Size( 312, 296 );
+			this.ResumeLayout( false );
+		}
+
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+
+				foreach (Brush brush in brushes.Values)
+				{
+					brush.Dispose();
+				}
+				foreach (Pen pen in pens.Values)
+				{
+					pen.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+
+
+		private void choiceComboBox_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			Symbol symbol;
+			PointF point;
+
+			if ((choiceComboBox.Tag is PointF) && (this.Game != null) && ((symbol = choiceComboBox.SelectedItem as Symbol) != null))
+			{
+				point = (PointF) choiceComboBox.Tag;
+
+				MakeMove(((int) (point.X - 1)), ((int) (point.Y - 1)), symbol);
+			}
+			else
+			{
+				ReFocus();
+			}
+		}
+
+
+		private void RecalcCells()
+		{
+			int				dim;
+			int				dim2;
+			string			id;
+			ArrayList		list;
+			Symbol			symbol;
+
+			dim = Game.Dimensions * Game.Dimensions;
+
+			for (int index = 0; index < dim; index++)
+			{
+				for (int inner = 0; inner < dim; inner++)
+				{
+					if (Game.Template[index, inner] == null)
+					{
+						id = string.Format(CultureInfo.InvariantCulture, "{0}_{1}", index, inner);
+
+						if ((list = symbols[id] as ArrayList) == null)
+						{
+							symbols[id] = list = new ArrayList();
+						}
+						list.Clear();
+
+						dim2 = Game.SymbolProvider.GetMaximumCount(Game.Dimensions);
+
+						for (int symbolId = 1; symbolId <= dim2; symbolId++)
+						{
+							if (HideInvalidChoices)
+							{
+								if (Game.IsValid(((Game.User[index, inner] != null) && (Game.Template[index, inner] == null) ? Game.Template : Game.User), index, inner, Game.SymbolProvider[symbolId]) != MoveValidity.Valid)
+								{
+									continue;
+								}
+							}
+
+							list.Add(Game.SymbolProvider[symbolId]);
+						}
+					}
+				}
+			}
+		}
+
+
+		internal bool IsKeyControl(Keys keyData)
+		{
+			if (!PencilMode)
+			{
+				if (Array.IndexOf(actionKeys, keyData) >= 0)
+				{
+					return true;
+				}
+
+				foreach (Keys key in actionKeys)
+				{
+					if (keyData == (key | Keys.Control | Keys.Shift))
+					{
+						return true;
+					}
+				}
+			}
+
+			return false;
+		}
+
+
+		internal void SaveImage(SaveFileDialog dialog)
+		{
+			ImageFormat					format = ((dialog.FilterIndex == 2) ? ImageFormat.Jpeg : ImageFormat.Png);
+			Rectangle					zero = new Rectangle(0, 0, Width, Height);
+			Rectangle					r;
+
+			do
+			{
+				using (Bitmap image = new Bitmap(zero.Width, zero.Height, PixelFormat.Format32bppPArgb))
+				{
+					using (Graphics g = Graphics.FromImage(image))
+					{
+						g.Clear(Color.White);
+
+						OnPaint(g, r = zero, false, Game.SerializeUser, true, false, out zero);
+					}
+
+					if (zero.Size != r.Size)
+					{
+						zero = new Rectangle(0, 0, zero.Width + (zero.X * 2), zero.Height + (zero.Y * 2));
+					}
+
+					if (zero.Size == r.Size)
+					{
+						if ((format == ImageFormat.Emf) || (format == ImageFormat.Wmf))
+						{
+							image.Save(dialog.FileName, format);
+						}
+						else
+						{
+							tortera.Shared.Drawing.DrawingUtil.SaveImage(image, dialog.FileName, format, 100);
+						}
+					}
+				}
+			}
+			while (zero.Size != r.Size);
+		}
+
+
+		/// <summary>
+		/// brush color hashing.
+		/// </summary>
+		protected SolidBrush GetBrush(Color color)
+		{
+			SolidBrush		brush = brushes[color] as SolidBrush;
+
+			if (brush == null)
+			{
+				brushes[color] = brush = new SolidBrush(color);
+			}
+
+			return brush;
+		}
+
+
+		/// <summary>
+		/// brush gradient caching
+		/// </summary>
+		protected LinearGradientBrush GetBrush(Rectangle rect, Color one, Color two, LinearGradientMode mode)
+		{
+			string					id;
+			LinearGradientBrush		brush;
+
+			id = string.Format("{0}_{1}_{2}_{3}_{4}", rect.Location, rect.Size, one.ToArgb(), two.ToArgb(), mode);
+			brush = brushes[id] as LinearGradientBrush;
+
+			if (brush == null)
+			{
+				brushes[id] = brush = new LinearGradientBrush(rect, one, two, mode);
+			}
+
+			return brush;
+		}
+
+
+		/// <summary>
+		/// brush pen caching.
+		/// </summary>
+		protected Pen GetPen(Brush brush)
+		{
+			Pen		pen = pens[brush] as Pen;
+
+			if (pen == null)
+			{
+				pens[brush] = pen = new Pen(brush);
+			}
+
+			return pen;
+		}
+
+
+		/// <summary>
+		/// color pen caching
+		/// </summary>
+		protected Pen GetPen(Color color, int size)
+		{
+			string		name = size.ToString() + "_" + color.ToArgb().ToString();
+			Pen			pen = pens[name] as Pen;
+
+			if (pen == null)
+			{
+				pens[name] = pen = new Pen(color);
+			}
+
+			return pen;
+		}
+
+
+		protected override void OnBackColorChanged(EventArgs e)
+		{
+			Repaint();
+			base.OnBackColorChanged(e);
+		}
+
+
+		/// <summary>
+		/// hook into OnCheated.
+		/// </summary>
+		protected void OnCheated(CheatEventArgs e)
+		{
+			if (Cheated != null)
+			{
+				Cheated(this, e);
+			}
+		}
+
+
+		protected override void OnFontChanged(EventArgs e)
+		{
+			choiceComboBox.DropDownWidth = (int) ((Font.Size / 8) * 40);
+
+			Repaint();
+			base.OnFontChanged(e);
+		}
+
+
+		protected override void OnForeColorChanged(EventArgs e)
+		{
+			Repaint();
+			base.OnForeColorChanged(e);
+		}
+
+
+		/// <summary>
+		/// OnGameChanged.
+		/// </summary>
+		protected virtual void OnGameChanged(EventArgs e)
+		{
+			if (GameChanged != null)
+			{
+				GameChanged(this, e);
+			}
+		}
+
+
+		protected override void OnGotFocus(EventArgs e)
+		{
+			Repaint();
+			base.OnGotFocus(e);
+		}
+
+
+		/// <summary>
+		/// activate pencilmode on shift down.
+		/// </summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.ShiftKey)
+			{
+				PencilMode = true;
+			}
+
+			base.OnKeyDown(e);
+		}
+
+
+		protected override void OnKeyUp(KeyEventArgs e)
+		{
+			bool			handled;
+			int				x, y;
+			int				tip = currentTip;
+
+			if (!choiceComboBox.DroppedDown && (e.KeyCode == Keys.ShiftKey))
+			{
+				PencilMode = false;
+			}
+
+			if (this.Game != null)
+			{
+				if (KeyControl)
+				{
+					if (handled = (e.Handled = (this.Game != null) && (Solved == false) &&
+						(!choiceComboBox.Visible ||
+							(!choiceComboBox.Focused && !choiceComboBox.ContainsFocus && !choiceComboBox.DroppedDown)
+						)) )
+					{
+						if (e.KeyCode == Keys.Up)
+						{
+							Game.CurrentRow--;
+						}
+						else if (e.KeyCode == Keys.Down)
+						{
+							Game.CurrentRow++;
+						}
+						else if (e.KeyCode == Keys.Left)
+						{
+							Game.CurrentCol--;
+						}
+						else if (e.KeyCode == Keys.Right)
+						{
+							Game.CurrentCol++;
+						}
+						else
+						{
+							string			name;
+							Symbol			symbol;
+
+							if (e.Control && e.Alt)
+							{
+								Highlight = (((name = e.KeyCode.ToString()).StartsWith("NumPad") && (name.Length == 7)) || ((name.StartsWith("D") && (name.Length == 2)) || (name.Length == 1))) && ((symbol = Game.SymbolProvider[name[name.Length - 1]]) != null) ? symbol : null;
+								
+								handled = true;
+							}
+							else if ((Game.CurrentCol > 0) && (Game.CurrentCol <= Game.Dimensions * Game.Dimensions) && (Game.CurrentRow > 0) && (Game.CurrentRow <= Game.Dimensions * Game.Dimensions) && (Game.Template[x = Game.CurrentCol - 1, y = Game.CurrentRow - 1] == null))
+							{
+								if ((e.KeyCode == Keys.Space) || (e.KeyCode == Keys.Back))
+								{
+									MakeMove(x, y, (Symbol) null);
+								}
+								else
+								{
+									MakeMove(x, y, e.KeyCode);
+								}
+							}
+						}
+
+						if (handled)
+						{
+							Repaint();
+
+							return;
+						}
+					}
+				}
+			}
+			else
+			{
+				e.Handled = true;
+
+				while (currentTip == tip)
+				{
+					currentTip = rnd.Next(1, tipCount + 1);
+				}
+
+				Repaint();
+			}
+
+			base.OnKeyUp(e);
+		}
+
+
+		protected override void OnLostFocus(EventArgs e)
+		{
+			Repaint();
+			base.OnLostFocus(e);
+		}
+
+
+		protected override void OnMouseEnter(EventArgs e)
+		{
+			Repaint();
+			base.OnMouseEnter(e);
+		}
+
+
+		protected override void OnMouseLeave(EventArgs e)
+		{
+			Repaint();
+			base.OnMouseLeave(e);
+		}
+
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			Point		point;
+
+			if ((this.Game != null) && (!Solved || !solvedRaised) && !KeyControl && (lastPoint != (point = GetCursorCell((PencilMode ? cellSize / Game.Dimensions : cellSize), xOffset, yOffset, (PencilMode ? Game.Dimensions * Game.Dimensions : Game.Dimensions)))))
+			{
+				lastPoint = point;
+				Repaint();
+			}
+
+			base.OnMouseMove(e);
+		}
+
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			int			tip = currentTip;
+
+			if (e.Button == MouseButtons.Right)
+			{
+				choiceComboBox.DroppedDown = false;
+			}
+			else if (this.Game != null)
+			{
+				choiceComboBox.DroppedDown = (choiceComboBox.Visible = (!KeyControl && showChoice)) && !choiceComboBox.DroppedDown;
+
+				KeyControl = false;
+			}
+			else
+			{
+				while (currentTip == tip)
+				{
+					currentTip = rnd.Next(1, tipCount + 1);
+				}
+
+				Repaint();
+			}
+
+			base.OnMouseUp(e);
+		}
+
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+
+			OnPaint(e.Graphics, e.ClipRectangle, true, true, false, false, out emptyRectangle);
+
+			if (Focused || ContainsFocus || choiceComboBox.Focused || choiceComboBox.ContainsFocus)
+			{
+				ControlPaint.DrawFocusRectangle(e.Graphics, new Rectangle(0, 0, Width, Height));
+			}
+		}
+
+
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			fontAutoSize = 0;
+			base.OnSizeChanged(e);
+		}
+
+
+		protected override void OnSystemColorsChanged(EventArgs e)
+		{
+			Repaint();
+			base.OnSystemColorsChanged(e);
+		}
+
+		
+		protected override bool ProcessCmdKey(ref   Message msg, Keys keyData)
+		{
+			if (choiceComboBox.Visible && choiceComboBox.DroppedDown && (keyData == Keys.Escape))
+			{
+				return !(choiceComboBox.DroppedDown = choiceComboBox.Visible = false);
+			}
+
+			return (!Solved && (!choiceComboBox.Visible ||
+					(!choiceComboBox.Focused && !choiceComboBox.ContainsFocus && !choiceComboBox.DroppedDown)) && ((KeyControl = IsKeyControl(keyData)) || base.ProcessCmdKey(ref msg, keyData)));
+		}
+
+
+		public void Cheat()
+		{
+			LogicalStep		step = LogicalStep.Step;
+
+			if (++MainForm.StepCount >= 6)
+			{
+				throw new TrialException();
+			}
+
+			if (Solved == false)
+			{
+				Game.Solve(Game.Dimensions * Game.Dimensions, Game.SymbolProvider.GetMaximumCount(Game.Dimensions), null, ((Symbol[,]) Game.User.Clone()), 0, DateTime.Now, out step, out next);
+
+				if ((next == null) || (step == LogicalStep.Complete) || (step == LogicalStep.Step))
+				{
+					MessageBox.Show(this, MainForm.GetString("NoNextStep"), ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				}
+				else
+				{
+					MakeMove(next.X, next.Y, next.Symbol);
+					OnCheated(new CheatEventArgs(step, next));
+					cheatCount++;
+				}
+			}
+
+			Repaint();
+		}
+
+
+		public Point GetCursorCell(float cellSize, float xOffset, float yOffset, float gameDim)
+		{
+			float			mx = PointToClient(Cursor.Position).X - xOffset;
+			float			my = PointToClient(Cursor.Position).Y - yOffset;
+
+			if (KeyControl)
+			{
+				if ((Game.CurrentCol == 0) && (Game.CurrentRow == 0))
+				{
+					Game.CurrentCol = Game.CurrentRow = 1;
+				}
+				else
+				{
+					if (Game.CurrentCol <= 0)
+					{
+						Game.CurrentCol = Game.Dimensions * Game.Dimensions;
+					}
+					else if (Game.CurrentCol > Game.Dimensions * Game.Dimensions)
+					{
+						Game.CurrentCol = 1;
+					}
+
+					if (Game.CurrentRow <= 0)
+					{
+						Game.CurrentRow = Game.Dimensions * Game.Dimensions;
+					}
+					else if (Game.CurrentRow > Game.Dimensions * Game.Dimensions)
+					{
+						Game.CurrentRow = 1;
+					}
+				}
+
+				return new Point(Game.CurrentCol, Game.CurrentRow);
+			}
+
+			Game.CurrentCol = Game.CurrentRow = 0;
+
+			if ((this.Game == null) || (Solved && solvedRaised))
+			{
+				return Point.Empty;
+			}
+			else if ((mx > 0) && (mx < cellSize * gameDim * gameDim))
+			{
+				mx /= cellSize;
+			}
+			else
+			{
+				return Point.Empty;
+			}
+
+			if ((my > 0) && (my < cellSize * gameDim * gameDim))
+			{
+				my /= cellSize;
+			}
+			else
+			{
+				return Point.Empty;
+			}
+
+			return new Point(Game.CurrentCol = ((int) mx) + 1, Game.CurrentRow = ((int) my) + 1);
+		}
+		
+		
+		public void Hint()
+		{
+			LogicalStep		step = LogicalStep.Step;
+
+			if (++MainForm.HintCount >= 6)
+			{
+				throw new TrialException();
+			}
+
+			if (Solved == false)
+			{
+				Game.Solve(Game.Dimensions * Game.Dimensions, Game.SymbolProvider.GetMaximumCount(Game.Dimensions), null, ((Symbol[,]) Game.User.Clone()), 0, DateTime.Now, out step, out next);
+
+				if ((next == null) || (step == LogicalStep.Complete) || (step == LogicalStep.Step))
+				{
+					MessageBox.Show(this, MainForm.GetString("NoNextStep"), ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				}
+				else
+				{
+					hintCount++;
+					OnCheated(new CheatEventArgs(step, new NextStep(null, next.X, next.Y)));
+				}
+			}
+
+			Repaint();
+		}
+
+
+		public void MakeMove(int x, int y, Keys keyCode)
+		{
+			string		key = keyCode.ToString();
+			Symbol		symbol;
+
+			if ((((key.StartsWith("NumPad") && (key.Length == 7)) || ((key.StartsWith("D") && (key.Length == 2)) || (key.Length == 1)))) && ((symbol = Game.SymbolProvider[key[key.Length - 1]]) != null))
+			{
+				MakeMove(x, y, symbol);
+			}
+		}
+
+
+		public void MakeMove(int x, int y, Symbol symbol)
+		{
+			if (symbol == Symbol.Empty)
+			{
+				symbol = null;
+			}
+			if (PencilMode)
+			{
+				if (Game.PencilMarks == null)
+				{
+					Game.PencilMarks = new Symbol[Game.Dimensions * Game.Dimensions * Game.Dimensions, Game.Dimensions * Game.Dimensions * Game.Dimensions];
+				}
+
+				Game.PencilMarks[x, y] = (symbol == Symbol.Empty ? null : symbol);
+
+				Repaint();
+				ReFocus();
+			}
+			else if (((Game.User[x, y] == null) && (symbol != null)) || ((Game.User[x, y] != null) && (Game.User[x, y].Equals(symbol) == false)))
+			{
+				invalidMoveRaised = false;
+				UndoStack.Push(new StackItem(x, y, Game.User[x, y], (Game.User[x, y] = ((symbol != Symbol.Empty) ? symbol : null))));
+				RedoStack.Clear();
+				RecalcCells();
+				Repaint();
+				if (StacksChanged != null)
+				{
+					StacksChanged(this, EventArgs.Empty);
+				}
+				ReFocus();
+			}
+		}
+
+
+		public void Redo()
+		{
+			StackItem	item;
+
+			if (++MainForm.RedoCount >= 6)
+			{
+				throw new TrialException();
+			}
+
+			if (RedoStack.Count > 0)
+			{
+                if ((item = RedoStack.Pop() as StackItem) != null)
+                {
+                    Game.User[item.X, item.Y] = item.NewSymbol;
+                    UndoStack.Push(item);
+                    if (StacksChanged != null)
+                    {
+                        StacksChanged(this, EventArgs.Empty);
+                    }
+                    Repaint();
+                }
+			}
+		}
+
+
+		public void ReFocus()
+		{
+			choiceComboBox.Enabled = false;
+			Focus();
+			choiceComboBox.Enabled = true;
+		}
+
+
+		public void Repaint()
+		{
+			if (!repainting && !choiceComboBox.DroppedDown)
+			{
+				try
+				{
+					repainting = true;
+
+					Invalidate(true);
+				}
+				catch (Exception e)
+				{
+					MainForm.HandleException(this, e);
+				}
+				finally
+				{
+					repainting = false;
+				}
+			}
+		}
+
+
+		public void Undo()
+		{
+			StackItem		item;
+
+			if (++MainForm.UndoCount >= 6)
+			{
+				throw new TrialException();
+			}
+
+			if (UndoStack.Count > 0)
+			{
+				if ((item = UndoStack.Pop() as StackItem) != null)
+				{
+					Game.User[item.X, item.Y] = item.OldSymbol;
+					RedoStack.Push(item);
+					if (StacksChanged != null)
+					{
+						StacksChanged(this, EventArgs.Empty);
+					}
+					Repaint();
+				}
+			}
+		}
+
+
+		/// <summary>
+		/// Determines whether the font of the GameControl will be automatically sized.
+		/// </summary>
+		[DefaultValue(true)]
+		[Localizable(false)]
+		public bool AutoFontSize
+		{
+			get
+			{
+				return autoFontSize;
+			}
+			set
+			{
+				autoFontSize = value;
+				fontAutoSize = 0;
+			}
+		}
+
+
+		/// <summary>
+		/// Determines whether invalid choices are hidden.
+		/// </summary>
+		[DefaultValue(false)]
+		[Localizable(false)]
+		public bool HideInvalidChoices
+		{
+			get
+			{
+				return allowInvalidChoices;
+			}
+			set
+			{
+				allowInvalidChoices = value;
+
+				if (Game != null)
+				{
+					RecalcCells();
+				}
+			}
+		}
+
+
+		/// <summary>
+		/// Defines the active game.
+		/// </summary>
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		[Browsable(false)]
+		public Game Game
+		{
+			get
+			{
+                return game;
+			}
+			set
+			{
+				if (game != value)
+				{
+					pausedTime = TimeSpan.Zero;
+					fontAutoSize = 0;
+					Highlight = null;
+					symbols.Clear();
+					next = null;
+					cheatCount = hintCount = 0;
+					invalidMoveRaised = (Solved = (solvedRaised = (KeyControl = false)));
+					start = DateTime.Now;
+					UndoStack.Clear();
+					RedoStack.Clear();
+					UndoStack = new System.Collections.Stack();
+					RedoStack = new System.Collections.Stack();
+
+					if ((game = value) != null)
+					{
+						choiceComboBox.MaxDropDownItems = Game.SymbolProvider.GetMaximumCount(Game.Dimensions) + 1;
+						RecalcCells();
+					}
+					else
+					{
+						currentTip = rnd.Next(1, tipCount + 1);
+					}
+
+					Repaint();
+
+					OnGameChanged(EventArgs.Empty);
+				}
+			}
+		}
+
+
+		[DefaultValue(false)]
+		[Localizable(false)]
+		public bool Paused
+		{
+			get
+			{
+				return paused;
+			}
+			set
+			{
+				if (value != paused)
+				{
+					paused = value;
+					Repaint();
+				}
+			}
+		}
+
+
+		[DefaultValue(false)]
+		[Localizable(false)]
+		public bool PencilMode
+		{
+			get
+			{
+				return pencilMode;
+			}
+			set
+			{
+				if (pencilMode != value)
+				{
+					KeyControl = false;
+					pencilMode = value;
+					Repaint();
+				}
+			}
+		}
+
+
+		public TimeSpan PausedTime
+		{
+			get
+			{
+				return pausedTime;
+			}
+		}
+
+
+		[DefaultValue(true)]
+		[Localizable(false)]
+		public bool ShadedGuiders
+		{
+			get
+			{
+				return shadedGuiders;
+			}
+			set
+			{
+				if (shadedGuiders != value)
+				{
+					shadedGuiders = value;
+					Repaint();
+				}
+			}
+		}
+
+
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		[Browsable(false)]
+		public Symbol[,] Solution
+		{
+			set
+			{
+				Solved = true;
+				solvedRaised = true;
+				Array.Copy(value, Game.User, value.Length);
+				Repaint();
+				OnGameChanged(null);
+			}
+		}
+
+
+		/// <summary>
+		/// TimeTaken returns the time spent on the game, excluding paused time.
+		/// </summary>
+		/// <returns>TimeSpan</returns>
+		[Browsable(false)]
+		public TimeSpan TimeTaken
+		{
+			get
+			{
+				return (this.Game == null) ? DateTime.Now.Subtract(start).Subtract(pausedTime) : DateTime.Now.Subtract(start).Subtract(pausedTime).Add(this.Game.PrevTime);
+			}
+		}
+	}
+}
