@@ -57,7 +57,7 @@ namespace tortera.Shared.Collections
 		public void Add(object value, params object[] keys)
 		{
 			object obj;
-			this.GetDeepHashtable(keys, 0, true, out obj).InnerHashtable.Add(obj, value);
+			this.GetDeepHashtable(keys, 0, true, out obj).Dictionary.Add(obj, value);
 		}
 
 		public bool Contains(params object[] keys)
@@ -99,7 +99,7 @@ namespace tortera.Shared.Collections
 			set
 			{
 				object obj;
-				this.GetDeepHashtable(keys, 0, true, out obj).InnerHashtable[obj] = value;
+				this.GetDeepHashtable(keys, 0, true, out obj).Dictionary[obj] = value;
 			}
 		}
 	}

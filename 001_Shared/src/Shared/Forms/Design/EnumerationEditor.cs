@@ -77,7 +77,7 @@ namespace tortera.Shared.Design
 				Context = context;
 				Value = value;
 				ToolTip = toolTip;
-				ToolTip.AutomaticDelay = 0;
+				ToolTip.InitialDelay = ToolTip.ReshowDelay = 1;
 				ToolTip.ShowAlways = true;
 				if ((Converter = TypeDescriptor.GetConverter(Value.GetType())) != null
 					&& Converter.GetStandardValuesSupported(Context)

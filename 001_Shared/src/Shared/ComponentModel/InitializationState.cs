@@ -1,0 +1,11 @@
+using System;
+
+namespace tortera.Shared.ComponentModel
+{
+	public enum InitializationState
+	{
+		Uninitialized,
+		Initializing,
+		Initialized,
+	}
+}
