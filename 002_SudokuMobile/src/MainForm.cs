@@ -8,6 +8,8 @@ namespace tortera.Games.SuDoku.Mobile
 	using System.Resources;
 	using System.Windows.Forms;
 
+	using tortera.Shared;
+
 	public class MainForm : Form
 	{
 		public static int Dimensions = 3;

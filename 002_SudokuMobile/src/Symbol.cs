@@ -3,6 +3,8 @@ namespace tortera.Games.SuDoku.Mobile
 	using System;
 	using System.Collections;
 
+	using tortera.Shared;
+
 	public class Symbol
 	{
 		public static readonly Symbol Empty = new Symbol(true);

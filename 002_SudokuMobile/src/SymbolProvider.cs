@@ -3,6 +3,8 @@ namespace tortera.Games.SuDoku.Mobile
 	using System;
 	using System.Collections;
 
+	using tortera.Shared;
+
 	public abstract class SymbolProvider
 	{
 		private static readonly SymbolProvider character = new Character();

@@ -10,6 +10,7 @@ namespace tortera.Games.SuDokuPro
  using System.Xml.Serialization;
 
  using tortera.Shared;
+ using MoveValidity = tortera.Games.SuDoku.Mobile.MoveValidity;
 
 
  [Serializable]
@@ -112,6 +113,9 @@ namespace tortera.Games.SuDokuPro
     this.User = new Symbol[this.Dimensions * this.Dimensions, this.Dimensions * this.Dimensions];
     this.Template = new Symbol[this.Dimensions * this.Dimensions, this.Dimensions * this.Dimensions];
     this.PencilMarks = pencilMarks == null ? new Symbol[this.Dimensions * this.Dimensions * this.Dimensions, this.Dimensions * this.Dimensions * this.Dimensions] : pencilMarks;
+
+    if(loadMode && template != null)
+     Template = template;
     
     if(generator == Generator.Search)
      CreateTemplate_Search(template, loadMode);

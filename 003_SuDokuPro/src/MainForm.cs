@@ -169,15 +169,7 @@ namespace tortera.Games.SuDokuPro
 		[DllImport("winmm.dll", SetLastError=true, CharSet=CharSet.Ansi, ThrowOnUnmappableChar=true, BestFitMapping=true)]
 		internal extern static bool PlaySound(string pszSound, IntPtr module, uint flags);
 
-		internal volatile static bool restart = false;
-
 		internal static readonly byte[] token = null;
-
-		public static string Culture { 
-			get {
-				return CultureInfo.CurrentUICulture.Name;
-			}
-		}
 
 		private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
 		{
@@ -231,7 +223,7 @@ namespace tortera.Games.SuDokuPro
 		}
 
 		internal static DateTime dateTime = DateTime.Now;
-		internal static DateTime expires = DateTime.Parse("21.03.08");
+		internal static DateTime expires = DateTime.Parse("21.03.08", new CultureInfo("de-DE"));
 		internal static DateTime last = DateTime.Now.Subtract(new TimeSpan(1, 0, 0));
 
 		public MainForm(bool cultureSet)

@@ -360,13 +360,13 @@ namespace tortera.Games.SuDokuPro
 		{
 			if (configSoundsItem.Checked)
 			{
-				string file = Path.Combine(Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.System)), @"Media\notify.wav");
-				if (File.Exists(file))
-					try
-					{
+				try
+				{
+					string file = Path.Combine(Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.System)), @"Media\notify.wav");
+					if (File.Exists(file))
 						PlaySound(file, IntPtr.Zero, 1);
-					}
-					catch {}
+				}
+				catch {}
 			}
 			RotateItem();
 		}
@@ -383,13 +383,13 @@ namespace tortera.Games.SuDokuPro
 			// play sound
 			if (configSoundsItem.Checked)
 			{
-				string file = Path.Combine(Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.System)), @"Media\tada.wav");
-				if (File.Exists(file))
-					try
-					{
+				try
+				{
+					string file = Path.Combine(Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.System)), @"Media\tada.wav");
+					if (File.Exists(file))
 						PlaySound(file, IntPtr.Zero, 0);
-					}
-					catch {}
+				}
+				catch {}
 			}
 
 			// message
@@ -606,7 +606,8 @@ namespace tortera.Games.SuDokuPro
 					}
 					RegistryUtil.SetValue(@"CheckSum", DateTime.Now.Ticks.ToString());
 
-					// print
+					// print (Mono takes the paper's orientation from the default page settings only)
+					printDocument.DefaultPageSettings.Landscape = printLandscapeRadioButton.Checked;
 					printDocument.Print();
 				}
 			}
@@ -627,6 +628,13 @@ namespace tortera.Games.SuDokuPro
 		{
 			try
 			{
+				// Mono places text on paper in points whatever the page unit: paint in points there
+				if (!printPreview && Type.GetType("Mono.Runtime") != null)
+				{
+					e.Graphics.PageUnit = GraphicsUnit.Point;
+					e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+				}
+
 				// check print many
 				if (this.printManyRadioButton.Checked && games == null)
 				{
@@ -795,7 +803,8 @@ namespace tortera.Games.SuDokuPro
 
 				using (PrintPreviewForm form = new PrintPreviewForm(printDocument, imageList))
 				{
-					form.ShowDialog(this);
+					if (form.ShowDialog(this) == DialogResult.OK)
+						BeginInvoke(new EventHandler(printButton_Click), new object[] { sender, e });
 				}
 
 				#endregion

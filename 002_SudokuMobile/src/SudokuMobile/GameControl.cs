@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
+using tortera.Shared;
+
 #pragma warning disable 104
 
 namespace tortera.Games.SuDoku.Mobile
@@ -178,6 +180,7 @@ namespace tortera.Games.SuDoku.Mobile
             Bitmap bmp = new Bitmap(Width,Height);
             Graphics g = Graphics.FromImage (bmp);
             g.Clear(BackColor);
+            this.rectF = new RectangleF(offset, offset, Math.Min(Width, Height) - offset2, Math.Min(Width, Height) - offset2);
     
             // draw the board; on any error, show the error messages instead
             try 

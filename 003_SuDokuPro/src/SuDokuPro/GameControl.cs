@@ -9,6 +9,8 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing.Imaging;
 
+using MoveValidity = tortera.Games.SuDoku.Mobile.MoveValidity;
+
 namespace tortera.Games.SuDokuPro
 {
 	/// <summary>
@@ -288,7 +290,7 @@ namespace tortera.Games.SuDokuPro
 					{
 						g.Clear(Color.White);
 
-						OnPaint(g, r = zero, false, Game.SerializeUser, true, false, out zero);
+						OnPaint(g, r = zero, false, Game.SerializeUser, true, false, ref zero);
 					}
 
 					if (zero.Size != r.Size)
@@ -375,7 +377,7 @@ namespace tortera.Games.SuDokuPro
 
 			if (pen == null)
 			{
-				pens[name] = pen = new Pen(color);
+				pens[name] = pen = new Pen(color, size);
 			}
 
 			return pen;
@@ -542,6 +544,16 @@ namespace tortera.Games.SuDokuPro
 		}
 
 
+		/// <summary>
+		/// a click focuses the board for the keys (Mono's UserControl does not).
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			ReFocus();
+			base.OnMouseDown(e);
+		}
+
+
 		protected override void OnMouseEnter(EventArgs e)
 		{
 			Repaint();
@@ -602,11 +614,279 @@ namespace tortera.Games.SuDokuPro
 		{
 			base.OnPaint(e);
 
-			OnPaint(e.Graphics, e.ClipRectangle, true, true, false, false, out emptyRectangle);
+			OnPaint(e.Graphics, e.ClipRectangle, true, true, false, false, ref emptyRectangle);
 
 			if (Focused || ContainsFocus || choiceComboBox.Focused || choiceComboBox.ContainsFocus)
 			{
 				ControlPaint.DrawFocusRectangle(e.Graphics, new Rectangle(0, 0, Width, Height));
+			}
+		}
+
+
+		/// <summary>
+		/// paints the game on the screen, into a picture or on paper.
+		/// </summary>
+		/// <param name="g">the graphics to paint with.</param>
+		/// <param name="clip">the area to paint in; empty where bounds holds it.</param>
+		/// <param name="screen">true on the screen: cursor, guiders and choice combo.</param>
+		/// <param name="user">true shows the user's symbols and pencil marks.</param>
+		/// <param name="blackWhite">true paints black and white.</param>
+		/// <param name="preview">true in the print preview.</param>
+		/// <param name="bounds">the area to paint in where clip is empty; on return the rectangle the board took.</param>
+		public void OnPaint(Graphics g, Rectangle clip, bool screen, bool user, bool blackWhite, bool preview, ref Rectangle bounds)
+		{
+			Rectangle		area = (screen ? ClientRectangle : (clip.IsEmpty ? bounds : clip));
+			int				dim = ((this.Game == null) ? 1 : Game.Dimensions * Game.Dimensions);
+			int				side = Math.Min(area.Width, area.Height);
+			float			margin = (screen ? 6 : (clip.IsEmpty ? 12 : Math.Max(2, side / 50)));
+			Color			fore = (blackWhite ? Color.Black : ForeColor);
+			Point			cursor = Point.Empty;
+			Point			point = Point.Empty;
+			bool			full = true;
+			bool			invalid = false;
+			bool			valid;
+			int				left, top, height;
+			float			cell;
+			float			size;
+			float			x0, y0;
+			Symbol			symbol;
+			RectangleF		r;
+			ArrayList		list;
+			string			text;
+
+			// on paper a cell takes 0.36 inch at most (the page unit is a hundredth of an inch), so that more puzzles fit on a page
+			if (!screen && clip.IsEmpty)
+			{
+				side = Math.Min(side, (dim * 36) + (int) (margin * 2));
+			}
+
+			left = (screen ? area.X + ((area.Width - side) / 2) : area.X);
+			top = (screen ? area.Y + ((area.Height - side) / 2) : area.Y);
+			height = side;
+
+			using (StringFormat format = new StringFormat())
+			{
+				format.Alignment = StringAlignment.Center;
+				format.LineAlignment = StringAlignment.Center;
+
+				// nothing to play or nothing shown: a tip, or the pause text over the board
+				if ((this.Game == null) || (screen && Paused) || (side <= 0))
+				{
+					if (screen && !choiceComboBox.DroppedDown)
+					{
+						showChoice = choiceComboBox.Visible = false;
+					}
+
+					r = ((this.Game == null) ? RectangleF.Inflate(area, area.Width / -10f, area.Height / -10f) : new RectangleF(left + 6, top + 6, side - 12, side - 12));
+
+					if ((r.Width >= 1) && (r.Height >= 1))
+					{
+						g.FillRectangle(GetBrush(Rectangle.Round(r), SystemColors.Window, SystemColors.Control, LinearGradientMode.ForwardDiagonal), r);
+						g.DrawRectangle(GetPen(SystemColors.ControlDark, 1), r.X, r.Y, r.Width, r.Height);
+						g.DrawString(MainForm.GetString((this.Game == null) ? "Tip" + currentTip : "Paused"), Font, GetBrush(SystemColors.ControlText), r, format);
+					}
+
+					bounds = ((this.Game == null) ? area : new Rectangle(left, top, side, side));
+
+					return;
+				}
+
+				cell = (side - (margin * 2)) / dim;
+				x0 = left + margin;
+				y0 = top + margin;
+
+				if (screen)
+				{
+					cellSize = cell;
+					xOffset = x0;
+					yOffset = y0;
+				}
+
+				// the cursor's cell, in pencil mode also the mark's cell
+				if (screen && !Solved)
+				{
+					if (PencilMode && ((point = GetCursorCell(cellSize / Game.Dimensions, xOffset, yOffset, dim)).X > dim * Game.Dimensions || point.Y > dim * Game.Dimensions))
+					{
+						point = Point.Empty;
+					}
+
+					cursor = GetCursorCell(cellSize, xOffset, yOffset, Game.Dimensions);
+					lastPoint = (PencilMode ? point : (point = cursor));
+				}
+
+				// the font size that fits a cell: the symbols' where AutoFontSize, the pencil marks' always
+				if (!screen || (fontAutoSize <= 0))
+				{
+					size = (Font.Size * cell * 0.6f) / g.MeasureString("8", Font).Height;
+
+					if (screen)
+					{
+						fontAutoSize = size;
+					}
+				}
+				else
+				{
+					size = fontAutoSize;
+				}
+
+				using (Font givenFont = new Font(Font.FontFamily, (AutoFontSize ? size : Font.Size), Font.Style | FontStyle.Bold, Font.Unit))
+				using (Font userFont = new Font(Font.FontFamily, (AutoFontSize ? size : Font.Size), Font.Style, Font.Unit))
+				using (Font invalidFont = new Font(Font.FontFamily, (AutoFontSize ? size : Font.Size), Font.Style | FontStyle.Strikeout, Font.Unit))
+				using (Font markFont = new Font(Font.FontFamily, size / Game.Dimensions, Font.Style, Font.Unit))
+				{
+					g.FillRectangle(GetBrush(blackWhite ? Color.White : SystemColors.Window), x0, y0, cell * dim, cell * dim);
+
+					for (int x = 0; x < dim; x++)
+					{
+						for (int y = 0; y < dim; y++)
+						{
+							r = new RectangleF(x0 + (x * cell), y0 + (y * cell), cell, cell);
+							symbol = ((Game.Template[x, y] != null) ? Game.Template[x, y] : (user ? Game.User[x, y] : null));
+							full &= (Game.User[x, y] != null);
+
+							// the given cells and the highlighted symbol
+							if (!blackWhite && (Game.Template[x, y] != null))
+							{
+								g.FillRectangle(GetBrush(SystemColors.Control), r);
+							}
+							if (!blackWhite && (Highlight != null) && Highlight.Equals(symbol))
+							{
+								g.FillRectangle(GetBrush(Color.FromArgb(160, Color.Gold)), r);
+							}
+
+							if (screen)
+							{
+								// the guiders: row, column and box of the cursor's cell
+								if (ShadedGuiders && (cursor != Point.Empty) && ((x == cursor.X - 1) || (y == cursor.Y - 1) || (((x / Game.Dimensions) == ((cursor.X - 1) / Game.Dimensions)) && ((y / Game.Dimensions) == ((cursor.Y - 1) / Game.Dimensions)))))
+								{
+									g.FillRectangle(GetBrush(Color.FromArgb(32, SystemColors.Highlight)), r);
+								}
+
+								// the hint's cell
+								if ((next != null) && (next.X == x) && (next.Y == y) && (Game.User[x, y] == null))
+								{
+									g.FillRectangle(GetBrush(Color.FromArgb(128, Color.LimeGreen)), r);
+								}
+
+								// the cursor's cell
+								if ((x == cursor.X - 1) && (y == cursor.Y - 1))
+								{
+									g.FillRectangle(GetBrush(Color.FromArgb(64, SystemColors.Highlight)), r);
+
+									if (PencilMode && (point != Point.Empty))
+									{
+										g.FillRectangle(GetBrush(Color.FromArgb(96, SystemColors.Highlight)), x0 + ((point.X - 1) * cell / Game.Dimensions), y0 + ((point.Y - 1) * cell / Game.Dimensions), cell / Game.Dimensions, cell / Game.Dimensions);
+									}
+								}
+							}
+
+							// the symbols: given, the user's (invalid ones marked), or the pencil marks
+							if (Game.Template[x, y] != null)
+							{
+								g.DrawString(Game.Template[x, y].ToString(), givenFont, GetBrush(fore), r, format);
+							}
+							else if (Game.User[x, y] != null)
+							{
+								invalid |= !(valid = (Game.IsValid(Game.User, x, y, Game.User[x, y], true) == MoveValidity.Valid));
+
+								if (user)
+								{
+									g.DrawString(Game.User[x, y].ToString(), (valid ? userFont : invalidFont), GetBrush((valid || blackWhite) ? fore : Color.Red), r, format);
+								}
+							}
+							else if (user && (Game.PencilMarks != null))
+							{
+								for (int i = 0; i < Game.Dimensions; i++)
+								{
+									for (int j = 0; j < Game.Dimensions; j++)
+									{
+										if ((symbol = Game.PencilMarks[(x * Game.Dimensions) + i, (y * Game.Dimensions) + j]) != null)
+										{
+											g.DrawString(symbol.ToString(), markFont, GetBrush(blackWhite ? Color.Black : SystemColors.ControlDarkDark), new RectangleF(r.X + (i * cell / Game.Dimensions), r.Y + (j * cell / Game.Dimensions), cell / Game.Dimensions, cell / Game.Dimensions), format);
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+
+				// the cells, then the boxes
+				for (int i = 1; i < dim; i++)
+				{
+					if ((i % Game.Dimensions) != 0)
+					{
+						g.DrawLine(GetPen(blackWhite ? Color.Black : SystemColors.ControlDark, 1), x0 + (i * cell), y0, x0 + (i * cell), y0 + (dim * cell));
+						g.DrawLine(GetPen(blackWhite ? Color.Black : SystemColors.ControlDark, 1), x0, y0 + (i * cell), x0 + (dim * cell), y0 + (i * cell));
+					}
+				}
+				for (int i = 0; i <= dim; i += Game.Dimensions)
+				{
+					g.DrawLine(GetPen(blackWhite ? Color.Black : SystemColors.ControlText, 2), x0 + (i * cell), y0, x0 + (i * cell), y0 + (dim * cell));
+					g.DrawLine(GetPen(blackWhite ? Color.Black : SystemColors.ControlText, 2), x0, y0 + (i * cell), x0 + (dim * cell), y0 + (i * cell));
+				}
+
+				// on paper the instructions under the board
+				if (!screen && clip.IsEmpty && ShowInstructions)
+				{
+					text = MainForm.GetString("Instructions", dim, Game.SymbolProvider[1], Game.SymbolProvider[Game.SymbolProvider.GetMaximumCount(Game.Dimensions)]);
+					r = new RectangleF(x0, y0 + (dim * cell) + margin, dim * cell, area.Bottom - (y0 + (dim * cell) + margin));
+
+					g.DrawString(text, Font, GetBrush(fore), r);
+					height += (int) Math.Ceiling(g.MeasureString(text, Font, (int) r.Width).Height + margin);
+				}
+
+				bounds = new Rectangle(left, top, side, height);
+
+				if (screen)
+				{
+					// the choice combo over the user's cell under the mouse
+					if (!choiceComboBox.DroppedDown)
+					{
+						valid = !Solved && !KeyControl && (point != Point.Empty) && (Game.Template[(PencilMode ? (point.X - 1) / Game.Dimensions : point.X - 1), (PencilMode ? (point.Y - 1) / Game.Dimensions : point.Y - 1)] == null);
+
+						if (choiceComboBox.Visible && (!valid || !new PointF(point.X, point.Y).Equals(choiceComboBox.Tag) || !(choiceComboBox.Focused || choiceComboBox.ContainsFocus)))
+						{
+							choiceComboBox.Visible = false;
+						}
+
+						if ((showChoice = valid) && !choiceComboBox.Visible)
+						{
+							size = (PencilMode ? cell / Game.Dimensions : cell);
+
+							choiceComboBox.Items.Clear();
+							if ((list = symbols[string.Format(CultureInfo.InvariantCulture, "{0}_{1}", (PencilMode ? (point.X - 1) / Game.Dimensions : point.X - 1), (PencilMode ? (point.Y - 1) / Game.Dimensions : point.Y - 1))] as ArrayList) != null)
+							{
+								choiceComboBox.Items.AddRange(list.ToArray());
+							}
+							choiceComboBox.Items.Add(Symbol.Empty);
+							choiceComboBox.Tag = new PointF(point.X, point.Y);
+							choiceComboBox.Bounds = new Rectangle((int) (x0 + ((point.X - 1) * size)), (int) (y0 + ((point.Y - 1) * size)), (int) Math.Max(size, 40), choiceComboBox.Height);
+						}
+					}
+
+					// an invalid entry, a solved puzzle
+					if (invalid && !invalidMoveRaised)
+					{
+						invalidMoveRaised = true;
+
+						if (InvalidMove != null)
+						{
+							InvalidMove(this, EventArgs.Empty);
+						}
+					}
+
+					if (full && !invalid && !solvedRaised)
+					{
+						Solved = solvedRaised = true;
+						showChoice = choiceComboBox.Visible = false;
+
+						if (PuzzleSolved != null)
+						{
+							PuzzleSolved(this, EventArgs.Empty);
+						}
+					}
+				}
 			}
 		}
 
@@ -648,7 +928,7 @@ namespace tortera.Games.SuDokuPro
 
 			if (Solved == false)
 			{
-				Game.Solve(Game.Dimensions * Game.Dimensions, Game.SymbolProvider.GetMaximumCount(Game.Dimensions), null, ((Symbol[,]) Game.User.Clone()), 0, DateTime.Now, out step, out next);
+				Game.Solve(Game.Dimensions * Game.Dimensions, Game.SymbolProvider.GetMaximumCount(Game.Dimensions), null, ((Symbol[,]) Game.User.Clone()), 0, DateTime.Now, ref step, ref next);
 
 				if ((next == null) || (step == LogicalStep.Complete) || (step == LogicalStep.Step))
 				{
@@ -740,7 +1020,7 @@ namespace tortera.Games.SuDokuPro
 
 			if (Solved == false)
 			{
-				Game.Solve(Game.Dimensions * Game.Dimensions, Game.SymbolProvider.GetMaximumCount(Game.Dimensions), null, ((Symbol[,]) Game.User.Clone()), 0, DateTime.Now, out step, out next);
+				Game.Solve(Game.Dimensions * Game.Dimensions, Game.SymbolProvider.GetMaximumCount(Game.Dimensions), null, ((Symbol[,]) Game.User.Clone()), 0, DateTime.Now, ref step, ref next);
 
 				if ((next == null) || (step == LogicalStep.Complete) || (step == LogicalStep.Step))
 				{

@@ -22,7 +22,6 @@ namespace tortera.Games.SuDokuPro
     {
         // Security
         internal volatile static bool restart = false;
-        internal readonly static byte[] token = new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 
         public readonly static string[] ToolIcons =
             new string[] {
@@ -245,6 +244,53 @@ namespace tortera.Games.SuDokuPro
         }
 
         /// <summary>
+        /// Raises the Load event. It also fills the symbol sets and the images
+        /// and brings back the settings and an unfinished game.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+
+            symbolComboBox.Items.Add(new ListItem(SymbolProvider.Get(typeof(Symbol.Number)).ToString(), typeof(Symbol.Number)));
+            symbolComboBox.Items.Add(new ListItem(SymbolProvider.Get(typeof(Symbol.Character)).ToString(), typeof(Symbol.Character)));
+            symbolComboBox.Items.Add(new ListItem(SymbolProvider.Get(typeof(Symbol.Hybrid)).ToString(), typeof(Symbol.Hybrid)));
+
+            foreach (string icon in ToolIcons)
+                imageList.Images.Add(icon, new Bitmap(16, 16));
+
+            symbolComboBox.SelectedIndex = (int)RegistryUtil.GetValue("SymbolType", 0);
+            modeComboBox.SelectedIndex = (int)RegistryUtil.GetValue("Mode", 1);
+            Complexity = (int)RegistryUtil.GetValue("Complexity", Complexity);
+            Difficulty = (Difficulty)RegistryUtil.GetValue("Difficulty", Difficulty);
+            instructCheckBox.Checked = (bool)RegistryUtil.GetValue("instructCheckBox.Checked", instructCheckBox.Checked);
+            openFileDialog.FilterIndex = (int)RegistryUtil.GetValue("openFileDialog.FilterIndex", openFileDialog.FilterIndex);
+            saveFileDialog.FilterIndex = (int)RegistryUtil.GetValue("saveFileDialog.FilterIndex", saveFileDialog.FilterIndex);
+            printLandscapeRadioButton.Checked = (bool)RegistryUtil.GetValue("PrintLandscape", printLandscapeRadioButton.Checked);
+            printPortraitRadioButton.Checked = (bool)RegistryUtil.GetValue("PrintPortrait", printPortraitRadioButton.Checked);
+            printBlackWhiteCheckBox.Checked = (bool)RegistryUtil.GetValue("PrintBlackWhite", printBlackWhiteCheckBox.Checked);
+            printMovesCheckBox.Checked = (bool)RegistryUtil.GetValue("PrintUser", printMovesCheckBox.Checked);
+            gameControl.Font = (Font)RegistryUtil.GetValue("Font", gameControl.Font);
+            gameControl.ForeColor = (Color)RegistryUtil.GetValue("Color", gameControl.ForeColor);
+            gameControl.HideInvalidChoices = configInvalidItem.Checked = (bool)RegistryUtil.GetValue("HideInvalidChoices", configInvalidItem.Checked);
+            gameControl.AutoFontSize = configAutoFontItem.Checked = (bool)RegistryUtil.GetValue("AutoFontSize", configAutoFontItem.Checked);
+            gameControl.ShadedGuiders = configGuideItem.Checked = (bool)RegistryUtil.GetValue("ShadedGuiders", configGuideItem.Checked);
+            configSoundsItem.Checked = (bool)RegistryUtil.GetValue("PlaySounds", configSoundsItem.Checked);
+            controlPanel.Width = (int)RegistryUtil.GetValue("Width", controlPanel.Width);
+            Size = (Size)RegistryUtil.GetValue("Size", Size);
+            Location = (Point)RegistryUtil.GetValue("Location", Location);
+            WindowState = (FormWindowState)RegistryUtil.GetValue("State", WindowState);
+
+            try
+            {
+                using (Stream stream = File.OpenRead(Path.Combine(Application.UserAppDataPath, "rec")))
+                    gameControl.Game = new BinaryFormatter().Deserialize(stream) as Game;
+            }
+            catch { }
+
+            loaded = true;
+        }
+
+        /// <summary>
         /// Raises the Resize event of the form. If the form is being minimized
         /// the game is paused.
         /// </summary>
@@ -427,12 +473,6 @@ namespace tortera.Games.SuDokuPro
                 if(dimensionsComboBox.Items.Count > 0)
                     dimensionsComboBox.SelectedIndex = value >= 0 && value < dimensionsComboBox.Items.Count ? value : 0;
             }
-        }
-
-        public Difficulty Difficulty
-        {
-            get { return (Difficulty)difficultyTrackBar.Value; }
-            set { difficultyTrackBar.Value = (int)value; }
         }
 
         public bool Expired
