@@ -265,7 +265,7 @@ namespace tortera.Games.SuDokuPro
 
 				foreach (Keys key in actionKeys)
 				{
-					if (keyData == (key | Keys.Control | Keys.Shift))
+					if (keyData == (key | Keys.Control | Keys.Alt))
 					{
 						return true;
 					}

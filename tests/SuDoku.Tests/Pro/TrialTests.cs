@@ -58,6 +58,12 @@ namespace tortera.Tests.Pro
 			return nags;
 		}
 
+		// a file in a new folder (a small one for the file dialogs)
+		internal static string NewFile(string extension)
+		{
+			return Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, "puzzle" + extension);
+		}
+
 		// a button of the main tool bar clicked, its file dialog answered with the file
 		internal static List<string> Click(MainForm form, string button, string file, int filterIndex)
 		{
@@ -74,7 +80,7 @@ namespace tortera.Tests.Pro
 		[Fact]
 		public void SixthSaveAndWhyBuyBringTheBuyDialogWithTheExpiryDate()
 		{
-			string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".puz");
+			string file = NewFile(".puz");
 			using (MainForm form = Start())
 			{
 				// the fifth save saves, the sixth does not
@@ -87,6 +93,7 @@ namespace tortera.Tests.Pro
 				Assert.False(File.Exists(file));
 
 				nags.AddRange(Answering(form, "funStuffItem_Click", Get<MenuItem>(form, "funWhyItem"), EventArgs.Empty));
+				Directory.Delete(Path.GetDirectoryName(file));
 				Assert.Equal(2, nags.Count);
 				foreach (string nag in nags)
 					Assert.Contains(new DateTime(2008, 3, 21).ToLongDateString(), nag);
