@@ -265,7 +265,8 @@ namespace tortera.Games.SuDokuPro
 
 				foreach (Keys key in actionKeys)
 				{
-					if (keyData == (key | Keys.Control | Keys.Alt))
+					// Ctrl+Alt+S and Ctrl+Alt+C stay the main window's solve and step
+					if (keyData == (key | Keys.Control | Keys.Alt) && key != Keys.S && key != Keys.C)
 					{
 						return true;
 					}
