@@ -169,7 +169,7 @@ namespace tortera.Games.SuDoku.Mobile
 			this.gameControl.Invalidate(true);
 			Application.DoEvents();
 			this.dialog = true;
-			System.Windows.Forms.MessageBox.Show(SharedUtil.GetString("Solved", Dimensions * Dimensions), SharedUtil.GetString("SolvedTitle"));
+			System.Windows.Forms.MessageBox.Show(SharedUtil.GetString("Solved", this.gameControl.Game.Dimensions * this.gameControl.Game.Dimensions), SharedUtil.GetString("SolvedTitle"));
 			this.dialog = false;
 			Application.DoEvents();
 			this.gameControl.Invalidate(true);

@@ -133,12 +133,12 @@ namespace tortera.Games.SuDoku.Mobile
             else if (!solved)
             {
                 this.combo.Location = PointToClient(Control.MousePosition); 
-                if (this.combo.Location.X  > rectF.X && ((this.cellX = ((int)((this.combo.Location.X - rectF.X) / ((rectF.Width) / ( MainForm.Dimensions * MainForm.Dimensions)))) + 1) <= MainForm.Dimensions * MainForm.Dimensions))
+                if (this.combo.Location.X  > rectF.X && ((this.cellX = ((int)((this.combo.Location.X - rectF.X) / ((rectF.Width) / ( game.Dimensions * game.Dimensions)))) + 1) <= game.Dimensions * game.Dimensions))
                     ;
                 else 
                     this.cellX = 0; // error
 
-                if (this.combo.Location.Y > rectF.Y && ((this.cellY = ((int)((this.combo.Location.Y - rectF.Y) / ((rectF.Height) / (MainForm.Dimensions * MainForm.Dimensions)))) + 1) <= MainForm.Dimensions * MainForm.Dimensions))
+                if (this.combo.Location.Y > rectF.Y && ((this.cellY = ((int)((this.combo.Location.Y - rectF.Y) / ((rectF.Height) / (game.Dimensions * game.Dimensions)))) + 1) <= game.Dimensions * game.Dimensions))
                     ;
                 else
                     this.cellY = 0; // error
@@ -146,7 +146,7 @@ namespace tortera.Games.SuDoku.Mobile
                 if (this.combo.Visible = (this.cellX > 0 && this.cellY > 0 && game.Template[this.cellX - 1, this.cellY - 1] == null))
                 {
                     this.combo.Items.Clear(); // refill the combo with valid symbols
-                    for (int i = 1; i <= game.SymbolProvider.GetMaximumCount(MainForm.Dimensions); i++)
+                    for (int i = 1; i <= game.SymbolProvider.GetMaximumCount(game.Dimensions); i++)
                         if (this.ShowInvalidMoves || (game.User[this.cellX - 1, this.cellY - 1] != null) || (game.IsValid(game.User, this.cellX - 1, this.cellY - 1, game.SymbolProvider[i], (game.User[this.cellX -1 , this.cellY -1 ] != null))) == MoveValidity.Valid)
                         {
                             this.combo.Items.Add(game.SymbolProvider[i]);

@@ -167,7 +167,13 @@ namespace tortera.Tests.Mobile
 				Assert.True(complexity.MenuItems[0].Checked && !complexity.MenuItems[1].Checked);
 
 				Menu(form, 0)[0].PerformClick();
-				Assert.Equal(2, Find<GameControl>(form).Game.Dimensions);
+				GameControl board = Find<GameControl>(form);
+				Assert.Equal(2, board.Game.Dimensions);
+
+				// the size picked for the next game leaves the running board as it is
+				complexity.MenuItems[1].PerformClick();
+				Point cell = Enumerable.Range(0, 16).Select(i => new Point(3 - i / 4, 3 - i % 4)).First(p => board.Game.Template[p.X, p.Y] == null);
+				Assert.Equal(5, Enter(board, cell.X, cell.Y, Symbol.Empty).Count);
 			}
 		}
 
