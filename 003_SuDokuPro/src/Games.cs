@@ -1078,7 +1078,7 @@ namespace tortera.Games.SuDokuPro
    public string Provider
    { 
     get { return this.SymbolProvider.SymbolType.FullName; }
-    set { this.SymbolProvider = SymbolProvider.Get(Type.GetType(value)); }
+    set { this.SymbolProvider = SymbolProvider.Get(Type.GetType(this.symbolType = value)); }
    }
    public string MarkString
    {

@@ -599,7 +599,7 @@ namespace tortera.Games.SuDokuPro
 
 					// check printing
 					DateTime check = new DateTime(long.Parse(RegistryUtil.GetString(@"CheckSum", (DateTime.Now - TimeSpan.FromDays(1)).Ticks.ToString())));
-					if ((games != null && games.Length > 6) || (check.Year == DateTime.Now.Year && check.Month == DateTime.Now.Month && check.Day == DateTime.Now.Day))
+					if ((games != null && games.Length > 6) || (printManyRadioButton.Checked && printPuzzlesUpDown.Value > 6) || (check.Year == DateTime.Now.Year && check.Month == DateTime.Now.Month && check.Day == DateTime.Now.Day))
 					{
 						MessageBox.Show(this, GetString("PrintNag", 1, 6), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 						throw new TrialException();

@@ -166,26 +166,33 @@ namespace tortera.Tests.Pro
 			Assert.Equal(Difficulty.Hard, copy.Difficulty);
 		}
 
+		// the unfinished game as OnClosed stores it and OnLoad reads it back
+		static Game Stored(Game game)
+		{
+			MemoryStream stream = new MemoryStream();
+			new BinaryFormatter().Serialize(stream, game);
+			stream.Position = 0;
+			return (Game) new BinaryFormatter().Deserialize(stream);
+		}
+
 		[Fact]
-		public void XmlSerializerRoundTripKeepsTheGame()
+		public void XmlSerializerRoundTripKeepsTheGameAndTheOpenedGameIsStoredAgain()
 		{
 			Game game = Played();
 			XmlSerializer serializer = new XmlSerializer(typeof(Game), new Type[] { typeof(Symbol.Number) });
 			StringWriter writer = new StringWriter();
 			serializer.Serialize(writer, game);
 
-			AssertSameGame(game, (Game) serializer.Deserialize(new StringReader(writer.ToString())));
+			Game opened = (Game) serializer.Deserialize(new StringReader(writer.ToString()));
+			AssertSameGame(game, opened);
+			AssertSameGame(game, Stored(opened));
 		}
 
 		[Fact]
 		public void BinaryFormatterRoundTripKeepsTheUnfinishedGame()
 		{
 			Game game = Played();
-			MemoryStream stream = new MemoryStream();
-			new BinaryFormatter().Serialize(stream, game);
-			stream.Position = 0;
-
-			AssertSameGame(game, (Game) new BinaryFormatter().Deserialize(stream));
+			AssertSameGame(game, Stored(game));
 		}
 	}
 }
