@@ -660,7 +660,7 @@ namespace tortera.Games.SuDokuPro
    {
     info.AddValue("PureLogic", this.PureLogic);
     info.AddValue("Difficulty", this.Difficulty); 
-    info.AddValue("SymbolType", this.symbolType); 
+    info.AddValue("SymbolType", this.Provider); 
     info.AddValue("Dimensions", this.Dimensions); 
     info.AddValue("Template", this.Template); 
     info.AddValue("PencilMarks", this.PencilMarks);
@@ -1078,7 +1078,7 @@ namespace tortera.Games.SuDokuPro
    public string Provider
    { 
     get { return this.SymbolProvider.SymbolType.FullName; }
-    set { this.SymbolProvider = SymbolProvider.Get(Type.GetType(this.symbolType = value)); }
+    set { this.SymbolProvider = SymbolProvider.Get(Type.GetType(value)); }
    }
    public string MarkString
    {
