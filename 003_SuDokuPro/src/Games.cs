@@ -27,11 +27,11 @@ namespace tortera.Games.SuDokuPro
     if (timeout == TimeSpan.MaxValue)
       return MainForm.GetString("Timeout.None");
 
-    if (timeout.Days > 0 && timeout.TotalMilliseconds == new TimeSpan(timeout.Days, timeout.Hours, timeout.Minutes, timeout.Seconds, timeout.Milliseconds).TotalMilliseconds) return timeout.Days + "d";
-    if (timeout.Hours > 0 && timeout.TotalMilliseconds == new TimeSpan(timeout.Days, timeout.Hours, timeout.Minutes, timeout.Seconds, timeout.Milliseconds).TotalMilliseconds) return timeout.Hours + "h";
-    if (timeout.Minutes > 0 && timeout.TotalMilliseconds == new TimeSpan(timeout.Days, timeout.Hours, timeout.Minutes, timeout.Seconds, timeout.Milliseconds).TotalMilliseconds) return timeout.Minutes + "m";
-    if (timeout.Seconds > 0 && timeout.TotalMilliseconds == new TimeSpan(timeout.Days, timeout.Hours, timeout.Minutes, timeout.Seconds, timeout.Milliseconds).TotalMilliseconds) return timeout.Seconds + "s";
-    return timeout.Milliseconds + "ms";
+    if (timeout.Days > 0 && timeout.TotalMilliseconds == new TimeSpan(timeout.Days, 0, 0, 0, 0).TotalMilliseconds) return timeout.Days + "d";
+    if (timeout.Hours > 0 && timeout.TotalMilliseconds == new TimeSpan(timeout.Days, timeout.Hours, 0, 0, 0).TotalMilliseconds) return (long)timeout.TotalHours + "h";
+    if (timeout.Minutes > 0 && timeout.TotalMilliseconds == new TimeSpan(timeout.Days, timeout.Hours, timeout.Minutes, 0, 0).TotalMilliseconds) return (long)timeout.TotalMinutes + "m";
+    if (timeout.Seconds > 0 && timeout.TotalMilliseconds == new TimeSpan(timeout.Days, timeout.Hours, timeout.Minutes, timeout.Seconds, 0).TotalMilliseconds) return (long)timeout.TotalSeconds + "s";
+    return (long)timeout.TotalMilliseconds + "ms";
    }
 
 
@@ -166,6 +166,7 @@ namespace tortera.Games.SuDokuPro
        number = Rnd.Next(minFruitless, minFruitless + (maxHints - minFruitless) / 3);
       else
        number = Rnd.Next(minFruitless + (maxHints - minFruitless) / 3, maxHints - (maxHints - minFruitless) / 3);
+      number = System.Math.Min(number, minHints * this.Dimensions * this.Dimensions);
 
       if (this.Form != null) 
        this.Form.Status = MainForm.GetString("GeneratingPuzzle", tried);

@@ -217,6 +217,7 @@ namespace tortera.Games.SuDokuPro
 			public Character(SerializationInfo info, StreamingContext context)
 				: this(info.GetChar("Value"))
 			{
+				SymbolProvider.Get(typeof(Character)).symbols[this.Value - 'A' + 1] = this;
 			}
 
 			public Character(char value)
@@ -254,8 +255,6 @@ namespace tortera.Games.SuDokuPro
 
 			public override void GetObjectData(SerializationInfo info, StreamingContext context)
 			{
-				SymbolProvider.Get(typeof(Character)).symbols[this.Value - 'A' + 1] = this;
-
 				info.AddValue("Value", this.Value);
 			}
 

@@ -488,7 +488,7 @@ namespace tortera.Games.SuDokuPro
 			{
 				try
 				{
-					using (Process process = Process.Start(Path.Combine(Application.StartupPath, GetString("Readme", CultureInfo.InvariantCulture) + ".htm")))
+					using (Process process = Process.Start(Path.Combine(Application.StartupPath, SharedUtil.GetResourceManager(typeof(MainForm).Assembly).GetString("Readme", CultureInfo.InvariantCulture) + ".htm")))
 					{
 					}
 				}
@@ -700,7 +700,7 @@ namespace tortera.Games.SuDokuPro
 							if (next == Rectangle.Empty)
 							{
 								next = new Rectangle(clip.Left + clip.Width, clip.Top, clip.Width, clip.Height);
-								if (next.Left + next.Width > e.MarginBounds.Width) 
+								if (next.Left + next.Width > e.MarginBounds.Right) 
 									next = Rectangle.Empty;
 							}
 
@@ -708,7 +708,7 @@ namespace tortera.Games.SuDokuPro
 							if (next == Rectangle.Empty)
 							{
 								next = new Rectangle(e.MarginBounds.Left, clip.Top + clip.Height, clip.Width, clip.Height);
-								if (next.Top + next.Height > e.MarginBounds.Height) 
+								if (next.Top + next.Height > e.MarginBounds.Bottom) 
 									next = Rectangle.Empty;
 							}
 

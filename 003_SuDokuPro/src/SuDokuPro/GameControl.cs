@@ -340,11 +340,16 @@ namespace tortera.Games.SuDokuPro
 			string					id;
 			LinearGradientBrush		brush;
 
-			id = string.Format("{0}_{1}_{2}_{3}_{4}", rect.Location, rect.Size, one.ToArgb(), two.ToArgb(), mode);
+			id = string.Format("{0}_{1}_{2}", one.ToArgb(), two.ToArgb(), mode);
 			brush = brushes[id] as LinearGradientBrush;
 
-			if (brush == null)
+			// one brush for the colours, made anew when the size changes
+			if (brush == null || brush.Rectangle != rect)
 			{
+				if (brush != null)
+				{
+					brush.Dispose();
+				}
 				brushes[id] = brush = new LinearGradientBrush(rect, one, two, mode);
 			}
 
@@ -1099,6 +1104,7 @@ namespace tortera.Games.SuDokuPro
                 {
                     Game.User[item.X, item.Y] = item.NewSymbol;
                     UndoStack.Push(item);
+                    RecalcCells();
                     if (StacksChanged != null)
                     {
                         StacksChanged(this, EventArgs.Empty);
@@ -1154,6 +1160,7 @@ namespace tortera.Games.SuDokuPro
 				{
 					Game.User[item.X, item.Y] = item.OldSymbol;
 					RedoStack.Push(item);
+					RecalcCells();
 					if (StacksChanged != null)
 					{
 						StacksChanged(this, EventArgs.Empty);

@@ -296,7 +296,8 @@ namespace tortera.Games.SuDokuPro
         /// </summary>
         protected override void OnResize(System.EventArgs e)
         {
-            pauseButton.Pushed = gameControl.Paused = WindowState == FormWindowState.Minimized;
+            if (WindowState == FormWindowState.Minimized)
+                pauseButton.Pushed = gameControl.Paused = true;
             Invalidate(true);
             base.OnResize(e);
         }

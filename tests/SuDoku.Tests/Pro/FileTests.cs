@@ -85,21 +85,28 @@ namespace tortera.Tests.Pro
 				typeof(MainForm).GetField("gameIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, -1);
 				PrintPreviewForm.PageCount = 1;
 
-				// page after page as the document asks for them
+				// page after page as the document asks for them, as many puzzles on each as fit within the margins
 				MethodInfo printPage = typeof(MainForm).GetMethod("printDocument_PrintPage", BindingFlags.Instance | BindingFlags.NonPublic);
 				PrintPageEventArgs e;
+				Rectangle margins = new Rectangle(200, 200, 427, 769);
+				Rectangle board = margins;
 				int pages = 0;
 				using (Bitmap page = new Bitmap(827, 1169))
 				using (Graphics g = Graphics.FromImage(page))
+				{
+					TrialTests.Get<GameControl>(form, "gameControl").OnPaint(g, Rectangle.Empty, false, false, false, false, ref board);
 					do
 					{
-						e = new PrintPageEventArgs(g, new Rectangle(100, 100, 627, 969), new Rectangle(0, 0, 827, 1169), null);
+						e = new PrintPageEventArgs(g, margins, new Rectangle(0, 0, 827, 1169), null);
 						printPage.Invoke(form, new object[] { null, e });
 						pages++;
 					}
 					while (e.HasMorePages && pages < games.Length);
+				}
 
-				Assert.InRange(pages, 2, games.Length / 2);
+				int perPage = (margins.Width / board.Width) * (margins.Height / board.Height);
+				Assert.InRange(perPage, 2, games.Length / 2);
+				Assert.Equal((games.Length + perPage - 1) / perPage, pages);
 				Assert.Equal(pages, PrintPreviewForm.PageCount);
 				Assert.InRange(TrialTests.Get<int>(form, "gameIndex"), games.Length - 1, games.Length);
 				form.Close();

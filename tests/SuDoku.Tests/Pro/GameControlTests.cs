@@ -191,6 +191,24 @@ namespace tortera.Tests.Pro
 		}
 
 		[Fact]
+		public void UndoAndRedoOfferTheValidChoicesOfTheBoardTheyLeave()
+		{
+			using (Board control = Start("1__4_4__2__3___1"))
+			{
+				System.Collections.Hashtable symbols = (System.Collections.Hashtable) typeof(GameControl).GetField("symbols", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+				MainForm.UndoCount = MainForm.RedoCount = 0;
+				control.HideInvalidChoices = true;
+				control.MakeMove(2, 0, Number(3));
+				Assert.Equal(new object[] { Number(2) }, ((System.Collections.ArrayList) symbols["1_0"]).ToArray());
+
+				control.Undo();
+				Assert.Equal(new object[] { Number(2), Number(3) }, ((System.Collections.ArrayList) symbols["1_0"]).ToArray());
+				control.Redo();
+				Assert.Equal(new object[] { Number(2) }, ((System.Collections.ArrayList) symbols["1_0"]).ToArray());
+			}
+		}
+
+		[Fact]
 		public void TheSixthStepHintUndoRedoOrSolveIsRefused()
 		{
 			using (Board control = Start("1__4_4__2__3___1"))

@@ -29,6 +29,7 @@ namespace tortera.Tests.Pro
 		[Theory]
 		[InlineData(Generator.Shuffle, 3, Difficulty.Easy)]
 		[InlineData(Generator.Search, 2, Difficulty.Hard)]
+		[InlineData(Generator.Search, 2, Difficulty.Easy)]
 		public void GeneratedTemplateAgreesWithItsFirstSolution(Generator generator, int dimensions, Difficulty difficulty)
 		{
 			Game game = new Game(1, 1, null, typeof(Symbol.Number), dimensions, difficulty, true, false, null, null, null, 0, 1, string.Empty, generator, TimeSpan.Zero);
