@@ -36,7 +36,7 @@ namespace tortera.Shared.Collections
 			if ((hashTree = (base.InnerHashtable[keys[index]] as HashTree)) == null &&
 				create)
 			{
-				base.InnerHashtable[keys[index]] = hashTree = new HashTree();
+				base.InnerHashtable.Add(keys[index], hashTree = new HashTree());
 			}
 			if (hashTree != null)
 			{

@@ -14,7 +14,7 @@ namespace tortera.Shared.Design
 
 		public static CodeExpression GetExpression(object value)
 		{
-			TypeConverter coverter = TypeDescriptor.GetConverter(value);
+			TypeConverter coverter = value == null ? null : TypeDescriptor.GetConverter(value);
 			if (coverter != null && coverter.CanConvertTo(typeof(InstanceDescriptor)))
 			{
 				InstanceDescriptor id = coverter.ConvertTo(value, typeof(InstanceDescriptor)) as InstanceDescriptor;
