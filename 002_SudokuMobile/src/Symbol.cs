@@ -117,7 +117,7 @@ namespace tortera.Games.SuDoku.Mobile
 			public override bool Equals(object value)
 			{
 				if (!(value is Character))
-					throw new System.ArgumentException(null, "value");
+					return false;
 
 				return Value.Equals(((Character)value).Value);
 			}
@@ -148,7 +148,7 @@ namespace tortera.Games.SuDoku.Mobile
 			public override bool Equals(object value)
 			{
 				if (!(value is Number))
-					throw new System.ArgumentException(null, "value");
+					return false;
 
 				return Value.Equals(((Number)value).Value);
 			}
