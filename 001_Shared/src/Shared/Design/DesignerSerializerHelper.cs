@@ -14,10 +14,10 @@ namespace tortera.Shared.Design
 
 		public static CodeExpression GetExpression(object value)
 		{
-			TypeConverter coverter = value == null ? null : TypeDescriptor.GetConverter(value);
-			if (coverter != null && coverter.CanConvertTo(typeof(InstanceDescriptor)))
+			TypeConverter converter = value == null ? null : TypeDescriptor.GetConverter(value);
+			if (converter != null && converter.CanConvertTo(typeof(InstanceDescriptor)))
 			{
-				InstanceDescriptor id = coverter.ConvertTo(value, typeof(InstanceDescriptor)) as InstanceDescriptor;
+				InstanceDescriptor id = converter.ConvertTo(value, typeof(InstanceDescriptor)) as InstanceDescriptor;
 				if (id != null && id.IsComplete)
 				{
 					object[] arguments = new object[id.Arguments == null ? 0 : id.Arguments.Count];
