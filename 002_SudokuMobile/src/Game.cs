@@ -37,18 +37,18 @@ namespace tortera.Games.SuDoku.Mobile
 		protected virtual void CreateTemplate()
 		{
 			ArrayList allSolutions;
-			int minHints = (int)System.Math.Round(((float)this.Dimensions * this.Dimensions) / 2);
+			int maxHintsPerBox = (int)System.Math.Round(((float)this.Dimensions * this.Dimensions) / 2);
 
 			int maxHints = this.Dimensions * this.Dimensions * this.Dimensions + this.Dimensions * this.Dimensions;
-			int minFruitless = this.Dimensions * this.Dimensions * this.Dimensions - this.Dimensions * this.Dimensions;
+			int minHints = this.Dimensions * this.Dimensions * this.Dimensions - this.Dimensions * this.Dimensions;
 			float factor = this.Dimensions == 4 ? 1.5f : 1f;
 			maxHints = (int)(maxHints * factor);
-			minFruitless = (int)(minFruitless * factor);
+			minHints = (int)(minHints * factor);
 			int symCount = this.SymbolProvider.GetMaximumCount(this.Dimensions);
 			do
 			{
 				this.Template = new Symbol[this.Dimensions * this.Dimensions, this.Dimensions * this.Dimensions];
-				int number = rnd.Next(minFruitless, minFruitless + (maxHints - minFruitless) / 3);
+				int number = rnd.Next(minHints, minHints + (maxHints - minHints) / 3);
 
 				for (int row, col, i = 0; i < number; i++)
 				{
@@ -58,7 +58,7 @@ namespace tortera.Games.SuDoku.Mobile
 						row = rnd.Next(this.Dimensions * this.Dimensions);
 						col = rnd.Next(this.Dimensions * this.Dimensions);
 					}
-					while (GetCellCount(this.Template, row, col) >= minHints || IsValid(this.Template, row, col, s = this.SymbolProvider[rnd.Next(1, symCount + 1)], false) != MoveValidity.Valid);
+					while (GetCellCount(this.Template, row, col) >= maxHintsPerBox || IsValid(this.Template, row, col, s = this.SymbolProvider[rnd.Next(1, symCount + 1)], false) != MoveValidity.Valid);
 					this.Template[row, col] = s;
 				}
 
@@ -212,8 +212,8 @@ namespace tortera.Games.SuDoku.Mobile
 			Symbol[,] copy;
 			Symbol symbol;
 			int hints;
-			int min;
-			int min2;
+			int options;
+			int fewestOptions;
 			int gridCol = -1, gridRow = -1;
 
 			if (list.Count > 0 || DateTime.Now.Subtract(start) > TimeSpan.FromSeconds(this.Dimensions * this.Dimensions))
@@ -222,29 +222,29 @@ namespace tortera.Games.SuDoku.Mobile
 			do
 			{
 				hints = 0;
-				min2 = maxSymbol + 1;
+				fewestOptions = maxSymbol + 1;
 				for (int x = 0; x < bounds; x++)
 					for (int y = 0; y < bounds; y++)
 						if (template[x, y] == null)
 						{
-							min = 0;
+							options = 0;
 							symbol = null;
 							for (int s = 1; s <= maxSymbol; s++)
 								if (IsValid(template, x, y, this.SymbolProvider[s], false) == MoveValidity.Valid)
 								{
 									symbol = this.SymbolProvider[s];
-									min++;
+									options++;
 								}
-							if (min == 1)
+							if (options == 1)
 							{
 								template[x, y] = symbol;
 								hints++;
 							}
-							else if (min == 0)
+							else if (options == 0)
 								return;
-							else if (min < min2)
+							else if (options < fewestOptions)
 							{
-								min2 = min;
+								fewestOptions = options;
 								gridCol = x; gridRow = y;
 							}
 						}
@@ -256,7 +256,7 @@ namespace tortera.Games.SuDoku.Mobile
 			}
 			while (hints > 0);
 
-			if (min2 > maxSymbol)
+			if (fewestOptions > maxSymbol)
 			{
 				list.Add(template);
 				return;

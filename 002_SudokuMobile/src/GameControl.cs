@@ -193,17 +193,17 @@ namespace tortera.Games.SuDoku.Mobile
                 {
                     if (this.game == null) // no game running, so nothing to play
                     {
-                        using (Font font2 = new Font (this.Font.Name, this.Font.Size - 1, FontStyle.Regular))
+                        using (Font infoFont = new Font (this.Font.Name, this.Font.Size - 1, FontStyle.Regular))
                         {
                             g.DrawString(SharedUtil.GetString("Info.AppInfo"),font,b,new RectangleF(offset * 2.5f,offset * 2.5f - this.scroll,Width - offset * 5,20));
-                            g.DrawString(SharedUtil.GetString("Info.Extended"),font2,b,new RectangleF(offset * 2.5f,offset * 6.25f - this.scroll,Width - offset * 5,10000));
+                            g.DrawString(SharedUtil.GetString("Info.Extended"),infoFont,b,new RectangleF(offset * 2.5f,offset * 6.25f - this.scroll,Width - offset * 5,10000));
                             g.FillRectangle(x,new Rectangle(0,0,Width,10));
                             g.FillRectangle(x,0,Height - 10,Width,10);
                             // scrollbuttons
-                            using (Font font3 = new Font (this.Font.Name, this.Font.Size + 6, FontStyle.Regular))
+                            using (Font arrowFont = new Font (this.Font.Name, this.Font.Size + 6, FontStyle.Regular))
                             {
-                                g.DrawString("ˆ",font3,b,new Rectangle(Width / 2 - 10,0,20,20));
-                                g.DrawString("ˇ",font3,b,new Rectangle(Width / 2 - 10,Height - 10 ,20,20));
+                                g.DrawString("ˆ",arrowFont,b,new Rectangle(Width / 2 - 10,0,20,20));
+                                g.DrawString("ˇ",arrowFont,b,new Rectangle(Width / 2 - 10,Height - 10 ,20,20));
                             }
                         }
                     }

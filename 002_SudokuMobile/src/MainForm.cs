@@ -47,16 +47,16 @@ namespace tortera.Games.SuDoku.Mobile
 			{
 				using (FileStream file = File.OpenRead("\\sudoku.pro"))
 				{
-					BinaryReader stream = new BinaryReader(file);
+					BinaryReader reader = new BinaryReader(file);
 
-					lastSymbol = stream.ReadInt32();
+					lastSymbol = reader.ReadInt32();
 					if (lastSymbol > 2 || lastSymbol < 0)
 						lastSymbol = 0;
 
-					invalidMoves = stream.ReadBoolean();
+					invalidMoves = reader.ReadBoolean();
 					try
 					{
-						nextCultureInfo = cultureInfo = (nextCulture = stream.ReadInt32()) >= 0 ? new CultureInfo(nextCulture, true) : null;
+						nextCultureInfo = cultureInfo = (nextCulture = reader.ReadInt32()) >= 0 ? new CultureInfo(nextCulture, true) : null;
 					}
 					catch {}
 				}
@@ -151,11 +151,11 @@ namespace tortera.Games.SuDoku.Mobile
 			{
 				using (FileStream file = File.Create("\\sudoku.pro"))
 				{
-					BinaryWriter stream = new BinaryWriter(file);
+					BinaryWriter writer = new BinaryWriter(file);
 
-					stream.Write(lastSymbol);
-					stream.Write(gameControl.ShowInvalidMoves);
-					stream.Write((nextCultureInfo == null) ? -1 : nextCultureInfo.LCID);
+					writer.Write(lastSymbol);
+					writer.Write(gameControl.ShowInvalidMoves);
+					writer.Write((nextCultureInfo == null) ? -1 : nextCultureInfo.LCID);
 				}
 			}
 			catch {}
@@ -313,15 +313,15 @@ namespace tortera.Games.SuDoku.Mobile
 			this.undoRedoMenu.MenuItems.Add(new MenuItemEx(SharedUtil.GetString("Redo", 0), undoRedoClick));
 			this.undoRedoMenu.MenuItems[0].Checked = true;
 
-			CultureInfo cultureInfo = new CultureInfo("en");
-			submenu.MenuItems.Add(new MenuItemEx(SharedUtil.GetString("Automatic", CultureInfo.CurrentUICulture.Name.Substring(0, 2) == "de" ? CultureInfo.CurrentUICulture.NativeName : cultureInfo.NativeName), cultureClick, -1));
+			CultureInfo culture = new CultureInfo("en");
+			submenu.MenuItems.Add(new MenuItemEx(SharedUtil.GetString("Automatic", CultureInfo.CurrentUICulture.Name.Substring(0, 2) == "de" ? CultureInfo.CurrentUICulture.NativeName : culture.NativeName), cultureClick, -1));
 			foreach (string name in new string[] { "en", "de" })
 			{
-				if (cultureInfo == null)
-					cultureInfo = new CultureInfo(name);
+				if (culture == null)
+					culture = new CultureInfo(name);
 
-				submenu.MenuItems[submenu.MenuItems.Add(new MenuItemEx(SharedUtil.GetString("CultureName", cultureInfo.EnglishName, cultureInfo.NativeName), cultureClick, cultureInfo.LCID))].Checked = MainForm.cultureInfo != null && MainForm.cultureInfo.LCID == cultureInfo.LCID;
-				cultureInfo = null;
+				submenu.MenuItems[submenu.MenuItems.Add(new MenuItemEx(SharedUtil.GetString("CultureName", culture.EnglishName, culture.NativeName), cultureClick, culture.LCID))].Checked = MainForm.cultureInfo != null && MainForm.cultureInfo.LCID == culture.LCID;
+				culture = null;
 			}
 			submenu.MenuItems[0].Checked = MainForm.cultureInfo == null;
 
