@@ -82,7 +82,7 @@ namespace tortera.Games.SuDokuPro
 		private int currentTip = 0;
 		private readonly Hashtable symbols = new Hashtable();
 		private readonly Random rnd = new Random();
-		private bool allowInvalidChoices = false;
+		private bool hideInvalidChoices = false;
 		private bool autoFontSize = true;
 		private float cellSize;
 		private bool invalidMoveRaised = false;
@@ -1199,11 +1199,11 @@ namespace tortera.Games.SuDokuPro
 		{
 			get
 			{
-				return allowInvalidChoices;
+				return hideInvalidChoices;
 			}
 			set
 			{
-				allowInvalidChoices = value;
+				hideInvalidChoices = value;
 
 				if (Game != null)
 				{

@@ -148,25 +148,25 @@ namespace tortera.Games.SuDokuPro
 
     if(template == null && !loadMode)
     {
-     int minHints = (int)System.Math.Round(((float)this.Dimensions * this.Dimensions) / 2);
+     int maxHintsPerBox = (int)System.Math.Round(((float)this.Dimensions * this.Dimensions) / 2);
 
      int maxHints = this.Dimensions * this.Dimensions * this.Dimensions + this.Dimensions * this.Dimensions;
-     int minFruitless = this.Dimensions * this.Dimensions * this.Dimensions - this.Dimensions * this.Dimensions;
+     int minHints = this.Dimensions * this.Dimensions * this.Dimensions - this.Dimensions * this.Dimensions;
      float factor = this.Dimensions == 4 ? 1.5f : this.Dimensions == 5 ? 2.5f : Dimensions == 6 ? 3.5f : 1f;
      maxHints = (int)(maxHints * factor);
-     minFruitless = (int)(minFruitless * factor);
+     minHints = (int)(minHints * factor);
      int symCount = this.SymbolProvider.GetMaximumCount(this.Dimensions);
      do
      {
       template = new Symbol[this.Dimensions * this.Dimensions, this.Dimensions * this.Dimensions];
       int number;
       if(this.Difficulty == Difficulty.Easy)
-       number = Rnd.Next(maxHints - (maxHints - minFruitless) / 3, maxHints + 1);
+       number = Rnd.Next(maxHints - (maxHints - minHints) / 3, maxHints + 1);
       else if(this.Difficulty == Difficulty.Hard)
-       number = Rnd.Next(minFruitless, minFruitless + (maxHints - minFruitless) / 3);
+       number = Rnd.Next(minHints, minHints + (maxHints - minHints) / 3);
       else
-       number = Rnd.Next(minFruitless + (maxHints - minFruitless) / 3, maxHints - (maxHints - minFruitless) / 3);
-      number = System.Math.Min(number, minHints * this.Dimensions * this.Dimensions);
+       number = Rnd.Next(minHints + (maxHints - minHints) / 3, maxHints - (maxHints - minHints) / 3);
+      number = System.Math.Min(number, maxHintsPerBox * this.Dimensions * this.Dimensions);
 
       if (this.Form != null) 
        this.Form.Status = MainForm.GetString("GeneratingPuzzle", tried);
@@ -182,7 +182,7 @@ namespace tortera.Games.SuDokuPro
         row = Rnd.Next(this.Dimensions * this.Dimensions);
         col = Rnd.Next(this.Dimensions * this.Dimensions);
        } 
-       while(GetCellCount(template, row, col) >= minHints || IsValid(template, row, col, s = this.SymbolProvider[Rnd.Next(1, symCount + 1)]) != MoveValidity.Valid);
+       while(GetCellCount(template, row, col) >= maxHintsPerBox || IsValid(template, row, col, s = this.SymbolProvider[Rnd.Next(1, symCount + 1)]) != MoveValidity.Valid);
        template[row, col] = s;
       }
 
@@ -248,7 +248,7 @@ namespace tortera.Games.SuDokuPro
 
    protected virtual void CreateTemplate_Shuffle(Symbol[,] template, bool loadMode)
    {
-    int maxFruitless = 0;
+    int mostRemoved = 0;
     int attempt = 0;
 
     int i;
@@ -256,7 +256,7 @@ namespace tortera.Games.SuDokuPro
     int symCount = this.SymbolProvider.GetMaximumCount(this.Dimensions);
     int start = 0;
     int random, shuffles, a, b, c, d, f, g;
-    int maxHints, minFruitless;
+    int maxHints, minHints;
     float factor;
     Symbol sym;
     bool hasJunctions;
@@ -275,7 +275,7 @@ namespace tortera.Games.SuDokuPro
       this.Form.Status = MainForm.GetString("Computing", attempt + 1, GameIndex, GameCount);
      
 
-     ArrayList list2 = new ArrayList();
+     ArrayList keptCells = new ArrayList();
      template = new Symbol[this.Dimensions * this.Dimensions, this.Dimensions * this.Dimensions];
      set = new Symbol[symCount];
 
@@ -308,16 +308,16 @@ namespace tortera.Games.SuDokuPro
 
      shuffles = Rnd.Next(this.Dimensions * this.Dimensions, (int)System.Math.Pow(this.Dimensions, this.Dimensions + (4 - this.Dimensions) * 2));
      maxHints = this.Dimensions * this.Dimensions * this.Dimensions + this.Dimensions * this.Dimensions;
-     minFruitless = this.Dimensions * this.Dimensions * this.Dimensions - this.Dimensions * this.Dimensions;
+     minHints = this.Dimensions * this.Dimensions * this.Dimensions - this.Dimensions * this.Dimensions;
      factor = this.Dimensions == 4 ? 1.5f : this.Dimensions == 5 ? 2.5f : Dimensions == 6 ? 3.5f : 1f;
      maxHints = (int)(maxHints * factor);
-     minFruitless = (int)(minFruitless * factor);
+     minHints = (int)(minHints * factor);
      if(this.Difficulty == Difficulty.Easy)
-      random = Rnd.Next(maxHints - (maxHints - minFruitless) / 3, maxHints + 1);
+      random = Rnd.Next(maxHints - (maxHints - minHints) / 3, maxHints + 1);
      else if(this.Difficulty == Difficulty.Hard)
-      random = Rnd.Next(minFruitless, minFruitless + (maxHints - minFruitless) / 3);
+      random = Rnd.Next(minHints, minHints + (maxHints - minHints) / 3);
      else
-      random = Rnd.Next(minFruitless + (maxHints - minFruitless) / 3, maxHints - (maxHints - minFruitless) / 3);
+      random = Rnd.Next(minHints + (maxHints - minHints) / 3, maxHints - (maxHints - minHints) / 3);
 
      if(this.Form != null)
      {
@@ -485,11 +485,11 @@ namespace tortera.Games.SuDokuPro
      this.AllSolutions.Add(template.Clone() as Symbol[,]);
      
      if(this.Difficulty == Difficulty.Easy)
-      random = Rnd.Next(maxHints - (maxHints - minFruitless) / 3, maxHints + 1);
+      random = Rnd.Next(maxHints - (maxHints - minHints) / 3, maxHints + 1);
      else if(this.Difficulty == Difficulty.Hard)
-      random = Rnd.Next(minFruitless, minFruitless + (maxHints - minFruitless) / 3);
+      random = Rnd.Next(minHints, minHints + (maxHints - minHints) / 3);
      else
-      random = Rnd.Next(minFruitless + (maxHints - minFruitless) / 3, maxHints - (maxHints - minFruitless) / 3);
+      random = Rnd.Next(minHints + (maxHints - minHints) / 3, maxHints - (maxHints - minHints) / 3);
 
      if(this.Form != null)
      {
@@ -511,18 +511,18 @@ namespace tortera.Games.SuDokuPro
        game = template.Clone() as Symbol[,];
 
        hasJunctions = false;
-       int trysj= 0;
+       int tries= 0;
        do
        {
         f = Rnd.Next(0, this.Dimensions * this.Dimensions);
         g = Rnd.Next(0, this.Dimensions * this.Dimensions);
-        if(trysj ++ > (int)System.Math.Pow(this.Dimensions, this.Dimensions * 2))
+        if(tries ++ > (int)System.Math.Pow(this.Dimensions, this.Dimensions * 2))
         {
          hasJunctions = true;
          break;
         }
        }
-       while(template[f, g] == null || this.PureLogic && list2.Contains(string.Format("{0}_{1}", f, g)));
+       while(template[f, g] == null || this.PureLogic && keptCells.Contains(string.Format("{0}_{1}", f, g)));
        if(!hasJunctions)
        {
         sym = template[f, g];
@@ -533,13 +533,13 @@ namespace tortera.Games.SuDokuPro
 
         if(this.PureLogic && (hasJunctions = HasJunctions(template)))
         {
-         if(!list2.Contains(temp = string.Format("{0}_{1}", f, g)))
-          list2.Add(temp);
+         if(!keptCells.Contains(temp = string.Format("{0}_{1}", f, g)))
+          keptCells.Add(temp);
          template[f, g] = sym;
         }
         else
         {
-         list2.Clear();
+         keptCells.Clear();
          y++;
          if(this.Dimensions > 3)
           store[template] = y;
@@ -551,7 +551,7 @@ namespace tortera.Games.SuDokuPro
           if(template[x, y2] != null)
            cnt ++;
 
-        hasJunctions |= cnt == list2.Count;
+        hasJunctions |= cnt == keptCells.Count;
        }
        if(Symbol.Equals(this.Dimensions, template, game))
         b ++;
@@ -560,7 +560,7 @@ namespace tortera.Games.SuDokuPro
 
       if(hasJunctions)
       {
-       if((this.Dimensions * this.Dimensions) * (this.Dimensions * this.Dimensions) - y < minFruitless || (this.Dimensions * this.Dimensions) * (this.Dimensions * this.Dimensions) - y >= minFruitless + (maxHints - minFruitless) / 3 || (attempt > 20 && (this.Dimensions * this.Dimensions) * (this.Dimensions * this.Dimensions) - y > minFruitless + (maxHints - minFruitless) / 3))
+       if((this.Dimensions * this.Dimensions) * (this.Dimensions * this.Dimensions) - y < minHints || (this.Dimensions * this.Dimensions) * (this.Dimensions * this.Dimensions) - y >= minHints + (maxHints - minHints) / 3 || (attempt > 20 && (this.Dimensions * this.Dimensions) * (this.Dimensions * this.Dimensions) - y > minHints + (maxHints - minHints) / 3))
        {
         y = 0;
         attempt ++;
@@ -572,9 +572,9 @@ namespace tortera.Games.SuDokuPro
       if(hasJunctions && template == null && store.Count > 0)
       {
        foreach(DictionaryEntry entry in store)
-        if((int)entry.Value > maxFruitless)
+        if((int)entry.Value > mostRemoved)
         {
-         maxFruitless = (int)entry.Value;
+         mostRemoved = (int)entry.Value;
          best = entry.Key as Symbol[,];
         }
        if((template = best) == null)
@@ -771,7 +771,7 @@ namespace tortera.Games.SuDokuPro
     bool skip = false;
     bool repeat = false;
     int hints;
-    int min = -1;
+    int options = -1;
 
     int gridCol = -1;
     int freeCol = -1;
@@ -781,9 +781,9 @@ namespace tortera.Games.SuDokuPro
     int freeCell = -1;
     int free;
 
-    int min2;
+    int minFree;
 
-    int cop = 0;
+    int branches = 0;
 
     Hashtable itemWithLocations = new Hashtable();
     System.Windows.Forms.Application.DoEvents();
@@ -805,16 +805,16 @@ namespace tortera.Games.SuDokuPro
        for(int y = 0; y < bounds; y++)
         if(template[x, y] == null) 
         {
-         min = 0;
+         options = 0;
          symbol = null;
          for(int s = 1; s <= maxSymbol; s++)
           if(IsValid(template, x, y, this.SymbolProvider[s]) == MoveValidity.Valid)
           {
-           if(min > 1) break;
+           if(options > 1) break;
            symbol = this.SymbolProvider[s];
-           min ++;
+           options ++;
           }
-         if (min == 1)
+         if (options == 1)
          {
           template[x, y] = symbol;
           hints ++;
@@ -826,7 +826,7 @@ namespace tortera.Games.SuDokuPro
            return false;
           }
          }
-         else if (min == 0) 
+         else if (options == 0) 
           return solvedOne;
         }
      } 
@@ -971,19 +971,19 @@ namespace tortera.Games.SuDokuPro
     }
     if(freeRow > 0 || freeCol > 0 || freeCell > 0)
     {
-     min2 = 0;
+     minFree = 0;
 
      if(freeCell > 0) 
-      if(min2 == 0 || freeCell <= min2) 
-       min2 = freeCell;
+      if(minFree == 0 || freeCell <= minFree) 
+       minFree = freeCell;
      if(freeRow > 0) 
-      if(min2 == 0 || freeRow <= min2) 
-       min2 = freeRow;
+      if(minFree == 0 || freeRow <= minFree) 
+       minFree = freeRow;
      if(freeCol > 0) 
-      if(min2 == 0 || freeCol <= min2) 
-       min2 = freeCol;
+      if(minFree == 0 || freeCol <= minFree) 
+       minFree = freeCol;
 
-     if(freeCell == min2) 
+     if(freeCell == minFree) 
      {
       for(int s = 1; s <= maxSymbol; s++)
        if(IsValid(template, gridCellX, gridCellY, symbol = this.SymbolProvider[s]) == MoveValidity.Valid)
@@ -993,10 +993,10 @@ namespace tortera.Games.SuDokuPro
         copy[gridCellX, gridCellY] = symbol;
         if ((this.Form != null) && this.Form.detailsCheckBox.Checked && !this.Form.DoCancel) this.Form.detailTextBox.Text = Symbol.ToString(this.Dimensions, copy, gridCellX, gridCellY);
         solvedOne |= Solve(bounds, maxSymbol, list, copy, attempt, start, ref NoStep, ref NextStep.Null);
-        cop ++;
+        branches ++;
        }
      }
-     else if(freeCol == min2) 
+     else if(freeCol == minFree) 
      {
       for(int y = 0; y < bounds; y++)
        if(template[gridCol, y] == null) 
@@ -1009,12 +1009,12 @@ namespace tortera.Games.SuDokuPro
           copy[gridCol, y] = symbol;
           if ((this.Form != null) && this.Form.detailsCheckBox.Checked && !this.Form.DoCancel) this.Form.detailTextBox.Text = Symbol.ToString(this.Dimensions, copy, gridCol, y);
           solvedOne |= Solve(bounds, maxSymbol, list, copy, attempt, start, ref NoStep, ref NextStep.Null);
-          cop ++;
+          branches ++;
          }
         break;
        }
      }
-     else if(freeRow == min2) 
+     else if(freeRow == minFree) 
      {
       for(int x = 0; x < bounds; x++)
        if(template[x, gridRow] == null) 
@@ -1027,7 +1027,7 @@ namespace tortera.Games.SuDokuPro
           copy[x, gridRow] = symbol;
           if ((this.Form != null) && this.Form.detailsCheckBox.Checked && !this.Form.DoCancel) this.Form.detailTextBox.Text = Symbol.ToString(this.Dimensions, copy, x, gridRow);
           solvedOne |= Solve(bounds, maxSymbol, list, copy, attempt, start, ref NoStep, ref NextStep.Null);
-          cop ++;
+          branches ++;
          }
         break;
        }
@@ -1042,7 +1042,7 @@ namespace tortera.Games.SuDokuPro
       this.Form.Status = MainForm.GetString("SolvedPuzzle", attempt, list.Count);
     }
 
-    return solvedOne || cop > 1;
+    return solvedOne || branches > 1;
    }
    public TimeSpan StringToTimeout(string timeout)
    {
@@ -1134,7 +1134,7 @@ namespace tortera.Games.SuDokuPro
    public PropertyDescriptorCollection GetProperties()
    {
     ArrayList list = new ArrayList(this.SymbolProvider.GetMaximumCount(this.Dimensions) + 3);
-    int space = 0;
+    int freeCells = 0;
     while(this.Getting)
      System.Windows.Forms.Application.DoEvents();
 
@@ -1145,50 +1145,50 @@ namespace tortera.Games.SuDokuPro
 
      if(CurrentCol > 0 && CurrentCol <= this.Dimensions * this.Dimensions)
      {
-      ArrayList c = new ArrayList(this.SymbolProvider.GetMaximumCount(this.Dimensions));
-      ArrayList m = new ArrayList(this.SymbolProvider.GetMaximumCount(this.Dimensions));
+      ArrayList missing = new ArrayList(this.SymbolProvider.GetMaximumCount(this.Dimensions));
+      ArrayList present = new ArrayList(this.SymbolProvider.GetMaximumCount(this.Dimensions));
       for(int y = 0; y < this.Dimensions * this.Dimensions; y ++)
-       if(this.User[CurrentCol - 1, y] != null && !m.Contains(this.User[CurrentCol - 1, y]))
-        m.Add(this.User[CurrentCol - 1, y]);
+       if(this.User[CurrentCol - 1, y] != null && !present.Contains(this.User[CurrentCol - 1, y]))
+        present.Add(this.User[CurrentCol - 1, y]);
       for(int i = 1; i <= this.SymbolProvider.GetMaximumCount(this.Dimensions); i ++)
-       if(!m.Contains(this.SymbolProvider[i]))
-        c.Add(this.SymbolProvider[i]);
-      if(c.Count > 0) list.Add(new PropDesc(MainForm.GetString("PropStatus"), MainForm.GetString("ColStatus", CurrentCol), SharedUtil.Join(", ", c.ToArray(typeof(object)) as object[])));
+       if(!present.Contains(this.SymbolProvider[i]))
+        missing.Add(this.SymbolProvider[i]);
+      if(missing.Count > 0) list.Add(new PropDesc(MainForm.GetString("PropStatus"), MainForm.GetString("ColStatus", CurrentCol), SharedUtil.Join(", ", missing.ToArray())));
      }
      if(CurrentRow > 0 && CurrentRow <= this.Dimensions * this.Dimensions)
      {
-      ArrayList c = new ArrayList(this.SymbolProvider.GetMaximumCount(this.Dimensions));
-      ArrayList m = new ArrayList(this.SymbolProvider.GetMaximumCount(this.Dimensions));
+      ArrayList missing = new ArrayList(this.SymbolProvider.GetMaximumCount(this.Dimensions));
+      ArrayList present = new ArrayList(this.SymbolProvider.GetMaximumCount(this.Dimensions));
       for(int x = 0; x < this.Dimensions * this.Dimensions; x ++)
-       if(this.User[x, CurrentRow - 1] != null && !m.Contains(this.User[x, CurrentRow - 1]))
-        m.Add(this.User[x, CurrentRow - 1]);
+       if(this.User[x, CurrentRow - 1] != null && !present.Contains(this.User[x, CurrentRow - 1]))
+        present.Add(this.User[x, CurrentRow - 1]);
       for(int i = 1; i <= this.SymbolProvider.GetMaximumCount(this.Dimensions); i ++)
-       if(!m.Contains(this.SymbolProvider[i]))
-        c.Add(this.SymbolProvider[i]);
-      if(c.Count > 0) list.Add(new PropDesc(MainForm.GetString("PropStatus"), MainForm.GetString("RowStatus", CurrentRow), SharedUtil.Join(", ", c.ToArray(typeof(object)) as object[])));
+       if(!present.Contains(this.SymbolProvider[i]))
+        missing.Add(this.SymbolProvider[i]);
+      if(missing.Count > 0) list.Add(new PropDesc(MainForm.GetString("PropStatus"), MainForm.GetString("RowStatus", CurrentRow), SharedUtil.Join(", ", missing.ToArray())));
      }
      if(CurrentCol > 0 && CurrentCol <= this.Dimensions * this.Dimensions && CurrentRow > 0 && CurrentRow <= this.Dimensions * this.Dimensions)
      {
-      ArrayList c = new ArrayList();
-      ArrayList m = new ArrayList();
+      ArrayList missing = new ArrayList();
+      ArrayList present = new ArrayList();
       for(int x = (CurrentCol - 1) / this.Dimensions * this.Dimensions; x < (CurrentCol - 1) / this.Dimensions * this.Dimensions + this.Dimensions; x ++)
        for(int y = (CurrentRow - 1) / this.Dimensions * this.Dimensions; y < (CurrentRow - 1) / this.Dimensions * this.Dimensions + this.Dimensions; y ++)
-        if(this.User[x, y] != null && !m.Contains(this.User[x, y]))
-         m.Add(this.User[x, y]);
+        if(this.User[x, y] != null && !present.Contains(this.User[x, y]))
+         present.Add(this.User[x, y]);
       for(int i = 1; i <= this.SymbolProvider.GetMaximumCount(this.Dimensions); i ++)
-       if(!m.Contains(this.SymbolProvider[i]))
-        c.Add(this.SymbolProvider[i]);
-      if(c.Count > 0) list.Add(new PropDesc(MainForm.GetString("PropStatus"), MainForm.GetString("BoxStatus", (CurrentCol - 1) / this.Dimensions + (CurrentRow - 1) / this.Dimensions * this.Dimensions + 1), SharedUtil.Join(", ", c.ToArray(typeof(object)) as object[])));
+       if(!present.Contains(this.SymbolProvider[i]))
+        missing.Add(this.SymbolProvider[i]);
+      if(missing.Count > 0) list.Add(new PropDesc(MainForm.GetString("PropStatus"), MainForm.GetString("BoxStatus", (CurrentCol - 1) / this.Dimensions + (CurrentRow - 1) / this.Dimensions * this.Dimensions + 1), SharedUtil.Join(", ", missing.ToArray())));
      }
 
      for(int i = 0; i < this.Dimensions * this.Dimensions; i ++)
-      space += this.GetFreeCellsInColumn(this.User, i);
+      freeCells += this.GetFreeCellsInColumn(this.User, i);
 
      for(int i = 1; i <= this.SymbolProvider.GetMaximumCount(this.Dimensions); i ++)
       if(this.Dimensions * this.Dimensions - this.GetSymbolCount(this.SymbolProvider[i]) > 0)
       {
-       int j = this.Dimensions * this.Dimensions - this.GetSymbolCount(this.SymbolProvider[i]);
-       list.Add(new PropDesc(MainForm.GetString("PropCompleteness", space), string.Format("'{0}'", this.SymbolProvider[i]), string.Format("{0}×", j)));
+       int missingCount = this.Dimensions * this.Dimensions - this.GetSymbolCount(this.SymbolProvider[i]);
+       list.Add(new PropDesc(MainForm.GetString("PropCompleteness", freeCells), string.Format("'{0}'", this.SymbolProvider[i]), string.Format("{0}×", missingCount)));
       }
 
      set = new PropertyDescriptorCollection(list.ToArray(typeof(PropertyDescriptor)) as PropertyDescriptor[]);

@@ -36,10 +36,10 @@ namespace tortera.Games.SuDokuPro
 				Logo = null;
 			}
 
-			if (Mirazo != null)
+			if (AboutImage != null)
 			{
-				Mirazo.Dispose();
-				Mirazo = null;
+				AboutImage.Dispose();
+				AboutImage = null;
 			}
 
 			#endregion
@@ -205,12 +205,12 @@ namespace tortera.Games.SuDokuPro
 			e.Graphics.Clear(aboutPage.BackColor);
 
 			// size in bounds
-			if (Mirazo != null)
+			if (AboutImage != null)
 			{
-				if (aboutPage.Width >= Mirazo.Width + 20)
-					e.Graphics.DrawImage(Mirazo, 10, 0);
+				if (aboutPage.Width >= AboutImage.Width + 20)
+					e.Graphics.DrawImage(AboutImage, 10, 0);
 				else
-					e.Graphics.DrawImage(Mirazo, new Rectangle(new Point(10, 0), DrawingUtil.GetScaledSize(Mirazo.Size, new Size(aboutPage.Width - 20, aboutPage.Height - 20))));
+					e.Graphics.DrawImage(AboutImage, new Rectangle(new Point(10, 0), DrawingUtil.GetScaledSize(AboutImage.Size, new Size(aboutPage.Width - 20, aboutPage.Height - 20))));
 			}
 		}
 		#endregion
@@ -235,7 +235,7 @@ namespace tortera.Games.SuDokuPro
 
 		private void funStuffItem_Click(object sender, System.EventArgs e)
 		{
-			string trial = null;
+			string downloadUrl = null;
 
 			RotateItem(sender as MenuItem);
 
@@ -265,7 +265,7 @@ namespace tortera.Games.SuDokuPro
 						if (latest <= current)
 							MessageBox.Show(this, GetString("UpdateNo"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 						else if (MessageBox.Show(this, GetString("UpdateYes", current, latest), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-							trial = GetUrl("get.download");
+							downloadUrl = GetUrl("get.download");
 					}
 					#endregion
 				}
@@ -283,8 +283,8 @@ namespace tortera.Games.SuDokuPro
 			}
 				
 			#region go to download
-			if (trial != null)
-				MainForm.GoTo(this, trial);
+			if (downloadUrl != null)
+				MainForm.GoTo(this, downloadUrl);
 			#endregion
 		}
 		#endregion
@@ -545,9 +545,9 @@ namespace tortera.Games.SuDokuPro
 			if (gameControl.Game != null)
 			{
 				// add
-				EventHandler save = new EventHandler(highlightItem_Click);
+				EventHandler click = new EventHandler(highlightItem_Click);
 				for (int i = 1; i <= gameControl.Game.SymbolProvider.GetMaximumCount(gameControl.Game.Dimensions); i++)
-					highlightMenu.MenuItems.Add(gameControl.Game.SymbolProvider[i].ToString(), save).Checked = (gameControl.Highlight != null) && gameControl.Highlight.Equals(gameControl.Game.SymbolProvider[i]);
+					highlightMenu.MenuItems.Add(gameControl.Game.SymbolProvider[i].ToString(), click).Checked = (gameControl.Highlight != null) && gameControl.Highlight.Equals(gameControl.Game.SymbolProvider[i]);
 			}
 		}
 		#endregion

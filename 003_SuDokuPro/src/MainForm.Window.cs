@@ -40,9 +40,9 @@ namespace tortera.Games.SuDokuPro
         {
             tortera.Shared.ListItem listItem = symbolComboBox.SelectedIndex >= 0 && symbolComboBox.SelectedIndex < symbolComboBox.Items.Count ? symbolComboBox.Items[symbolComboBox.SelectedIndex] as tortera.Shared.ListItem : null;
             
-            Type _type = listItem == null ? null : listItem.Item as Type;
+            Type symbolType = listItem == null ? null : listItem.Item as Type;
             
-            SymbolProvider = SymbolProvider.Get(_type);
+            SymbolProvider = SymbolProvider.Get(symbolType);
 
             if (gameControl.Game == null)
             {
@@ -110,9 +110,9 @@ namespace tortera.Games.SuDokuPro
                     if (++SaveCount >= 6)
                         throw new TrialException();
 
-                    bool flag;
-                    gameControl.Game.SerializeUser = flag = Symbol.Equals(gameControl.Game.Dimensions, gameControl.Game.Template, gameControl.Game.User) ? false : MessageBox.Show(this, GetString("SerializeUser", gameControl.Game.Dimensions * gameControl.Game.Dimensions, saveFileDialog.FileName), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-                    gameControl.Game.PrevTime = flag ? gameControl.TimeTaken : TimeSpan.Zero;
+                    bool serializeUser;
+                    gameControl.Game.SerializeUser = serializeUser = Symbol.Equals(gameControl.Game.Dimensions, gameControl.Game.Template, gameControl.Game.User) ? false : MessageBox.Show(this, GetString("SerializeUser", gameControl.Game.Dimensions * gameControl.Game.Dimensions, saveFileDialog.FileName), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+                    gameControl.Game.PrevTime = serializeUser ? gameControl.TimeTaken : TimeSpan.Zero;
 
                     if (saveFileDialog.FilterIndex < 2 || saveFileDialog.FilterIndex > 3)
                         using (Stream stream = File.Create(saveFileDialog.FileName))

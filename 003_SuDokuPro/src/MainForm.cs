@@ -35,7 +35,7 @@ namespace tortera.Games.SuDokuPro
 		public const string APP_NAME = "SuDoku Pro TRIAL VERSION";
 		internal const int DAYS = 7;
 
-		public static Image Mirazo = null;
+		public static Image AboutImage = null;
 		public static Image Logo = null;
 		public readonly bool CultureSet;
 		public DateTime Start;
@@ -215,8 +215,8 @@ namespace tortera.Games.SuDokuPro
 			Application.DoEvents();
 			try {
 				if (restart) {
-					Process x = Process.Start(Application.ExecutablePath);
-					if (x != null) x.Dispose();
+					Process process = Process.Start(Application.ExecutablePath);
+					if (process != null) process.Dispose();
 				}
 			}
 			catch {};

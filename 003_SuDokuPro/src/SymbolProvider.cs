@@ -500,7 +500,7 @@ namespace tortera.Games.SuDokuPro
 			{
 				get
 				{
-					if (!this.symbols.ContainsKey(index)) this.symbols[index] = new Symbol.Character((char)(65 + (index - 1)));
+					if (!this.symbols.ContainsKey(index)) this.symbols[index] = new Symbol.Character((char)('A' + (index - 1)));
 					
 					return this.symbols[index] as Symbol;
 				}
@@ -541,7 +541,7 @@ namespace tortera.Games.SuDokuPro
 					{
 						if (index >= 1 && index < 10) this.symbols[index] = new Symbol.Hybrid(index.ToString()[0]);
 						
-						else this.symbols[index] = new Symbol.Hybrid((char)(65 + (index - 10)));
+						else this.symbols[index] = new Symbol.Hybrid((char)('A' + (index - 10)));
 					}
 					
 					return this.symbols[index] as Symbol;
