@@ -213,7 +213,7 @@ namespace tortera.Games.SuDokuPro
 		private void RecalcCells()
 		{
 			int				dim;
-			int				dim2;
+			int				symbolCount;
 			string			id;
 			ArrayList		list;
 			Symbol			symbol;
@@ -234,9 +234,9 @@ namespace tortera.Games.SuDokuPro
 						}
 						list.Clear();
 
-						dim2 = Game.SymbolProvider.GetMaximumCount(Game.Dimensions);
+						symbolCount = Game.SymbolProvider.GetMaximumCount(Game.Dimensions);
 
-						for (int symbolId = 1; symbolId <= dim2; symbolId++)
+						for (int symbolId = 1; symbolId <= symbolCount; symbolId++)
 						{
 							if (HideInvalidChoices)
 							{
@@ -280,26 +280,26 @@ namespace tortera.Games.SuDokuPro
 		internal void SaveImage(SaveFileDialog dialog)
 		{
 			ImageFormat					format = ((dialog.FilterIndex == 2) ? ImageFormat.Jpeg : ImageFormat.Png);
-			Rectangle					zero = new Rectangle(0, 0, Width, Height);
+			Rectangle					bounds = new Rectangle(0, 0, Width, Height);
 			Rectangle					r;
 
 			do
 			{
-				using (Bitmap image = new Bitmap(zero.Width, zero.Height, PixelFormat.Format32bppPArgb))
+				using (Bitmap image = new Bitmap(bounds.Width, bounds.Height, PixelFormat.Format32bppPArgb))
 				{
 					using (Graphics g = Graphics.FromImage(image))
 					{
 						g.Clear(Color.White);
 
-						OnPaint(g, r = zero, false, Game.SerializeUser, true, false, ref zero);
+						OnPaint(g, r = bounds, false, Game.SerializeUser, true, false, ref bounds);
 					}
 
-					if (zero.Size != r.Size)
+					if (bounds.Size != r.Size)
 					{
-						zero = new Rectangle(0, 0, zero.Width + (zero.X * 2), zero.Height + (zero.Y * 2));
+						bounds = new Rectangle(0, 0, bounds.Width + (bounds.X * 2), bounds.Height + (bounds.Y * 2));
 					}
 
-					if (zero.Size == r.Size)
+					if (bounds.Size == r.Size)
 					{
 						if ((format == ImageFormat.Emf) || (format == ImageFormat.Wmf))
 						{
@@ -312,7 +312,7 @@ namespace tortera.Games.SuDokuPro
 					}
 				}
 			}
-			while (zero.Size != r.Size);
+			while (bounds.Size != r.Size);
 		}
 
 
